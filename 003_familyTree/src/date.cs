@@ -1,0 +1,125 @@
+using System;
+
+namespace familyTree {
+    [Serializable]
+    public class date {
+        private int yearValue;
+        private int monthValue;
+        private int dayValue;
+        private bool nongOrGongValue;
+
+        public date() {
+            int initial;
+            this.year = initial = 0;
+            this.month = initial;
+            this.day = initial;
+        }
+
+        public date(string Year, string Month, string Day, bool gongOrnong) {
+            this.yearString = Year;
+            this.monthString = Month;
+            this.dayString = Day;
+            this.nongOrGong = gongOrnong;
+        }
+
+        public date(int Year, int Month, int Day, bool gongOrnong) {
+            this.year = Year;
+            this.month = Month;
+            this.day = Day;
+            this.nongOrGong = gongOrnong;
+        }
+
+        public int year {
+            set {
+                this.yearValue = value;
+            }
+            get {
+                return this.yearValue;
+            }
+        }
+
+        public int month {
+            set {
+                this.monthValue = value;
+            }
+            get {
+                return this.monthValue;
+            }
+        }
+
+        public int day {
+            set {
+                this.dayValue = value;
+            }
+            get {
+                return this.dayValue;
+            }
+        }
+
+        public bool nongOrGong {
+            set {
+                this.nongOrGongValue = value;
+            }
+            get {
+                return this.nongOrGongValue;
+            }
+        }
+
+        public string yearString {
+            set {
+                this.year = this.getInt(value);
+            }
+            get {
+                return this.getToString(this.year);
+            }
+        }
+
+        public string monthString {
+            set {
+                this.month = this.getInt(value);
+            }
+            get {
+                return this.getToString(this.month);
+            }
+        }
+
+        public string dayString {
+            set {
+                this.day = this.getInt(value);
+            }
+            get {
+                return this.getToString(this.day);
+            }
+        }
+
+        public override string ToString() {
+            string[] parts = new string[6];
+            parts[0] = this.getToString(this.year);
+            parts[1] = "年";
+            parts[2] = this.getToString(this.month);
+            parts[3] = "月";
+            parts[4] = this.getToString(this.day);
+            parts[5] = "日";
+            return string.Concat(parts);
+        }
+
+        private string getToString(int x) {
+            string result = string.Empty;
+            bool unknown = !(x > 0);
+            if (unknown) {
+                result = "某";
+            } else {
+                result = x.ToString();
+            }
+            return result;
+        }
+
+        private int getInt(string s) {
+            try {
+                return int.Parse(s);
+            } catch {
+                return 0;
+            }
+        }
+    }
+}
