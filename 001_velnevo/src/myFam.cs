@@ -5,7 +5,6 @@ using velnevo.controls;
 using velnevo.smallForms;
 using System.Collections;
 using System.Windows.Forms;
-using smallFamilyForm;
 namespace velnevo
 {
     static class myFam
@@ -366,11 +365,11 @@ namespace velnevo
                     // Removing a root that is not in the work list does nothing.
                     allp.Remove(p);
                     bool bl = false;
-                    // Roots are deduplicated by id, since several branches can lead to the same
+                    // Roots are deduplicated by guid, since several branches can lead to the same
                     // founder.
                     foreach (family.person p1 in al1)
                     {
-                        if (p1.id == p.id)
+                        if (p1.guid == p.guid)
                         {
                             bl = true;
                             break;

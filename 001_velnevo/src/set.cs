@@ -10,6 +10,15 @@ namespace velnevo
     [Serializable]
     class set
     {
+        /// <summary>
+        /// 性别代码
+        /// </summary>
+        public enum sex
+        {
+            女 = 0,
+            男 = 1,
+            未知 = 2
+        }
         private Bitmap bgmap = velnevo.Properties.Resources.bg;
         public Bitmap bgMap
         {

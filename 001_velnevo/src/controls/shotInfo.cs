@@ -63,11 +63,11 @@ namespace velnevo.controls
                     Brush bh = new SolidBrush(Color.FromArgb(160, infos.set.MaskColor));
                     g.FillRectangle(bh, 0, 0, width, heigh);
                     pictureBox1.Image = b;
-                    if (p.sex == (int)velnevo.infos.set.sex.男)
+                    if (p.sex == (int)velnevo.set.sex.男)
                     {
                         pictureBox1.BackgroundImage = velnevo.Properties.Resources.man;
                     }
-                    else if (p.sex == (int)velnevo.infos.set.sex.女)
+                    else if (p.sex == (int)velnevo.set.sex.女)
                     {
                         pictureBox1.BackgroundImage = velnevo.Properties.Resources.woman;
                     }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
-using familyTree;
 using velnevo.controls;
 using family;
 namespace velnevo.mainForms
@@ -587,6 +586,7 @@ namespace velnevo.mainForms
                 r.secondType = false;
                 r.secondGroup = newGroup(al, s);
             }
+            myFam.nowFamily.relations.Add(r);
             if (s == "配偶")
             {
                 r.type = 2;

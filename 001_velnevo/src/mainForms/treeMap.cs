@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using family;
 using velnevo.mainForms;
-using feather;
+using velnevo.smallForms;
 
 namespace velnevo.mainForms {
     /// <summary>
@@ -73,6 +73,7 @@ namespace velnevo.mainForms {
         }
         //画从某个人算起的系谱图
         internal void makeTreeMap(person p) {
+            q = p;
             if (p == null) {
                 pic图谱.BackgroundImage = null;
                 // With no chart, the empty box is placed at the panel's far corner, out of the

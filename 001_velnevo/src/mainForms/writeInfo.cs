@@ -1,5 +1,4 @@
 using family;
-using familyTree;
 using mainWinForm;
 using System;
 using System.Collections.Generic;
@@ -7,9 +6,7 @@ using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
 using velnevo.Properties;
-using velnevo.useDll;
 using velnevo.controls;
-using velnevo.mainForms.controls;
 
 namespace velnevo.mainForms
 {

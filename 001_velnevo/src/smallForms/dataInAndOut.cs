@@ -366,8 +366,7 @@ namespace velnevo.smallForms
         public static bool SaveDataTableToExcel(System.Data.DataTable excelTable, string filePath)//将本DataTable的Excel导入指定路径
         {
             //1：建立Application对象
-            Microsoft.Office.Interop.Excel.Application xlApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(
-            Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
 
             try
             {
@@ -510,18 +509,18 @@ namespace velnevo.smallForms
             }
         }
 
-        private family.date getInfoDate(string p, DataRow dr)
+        private familyTree.date getInfoDate(string p, DataRow dr)
         {
             try
             {
                 string s = getInfo(p, dr);
                 string[] ss = s.Split('.');
-                family.date d = new family.date(ss[0], ss[1], ss[2],true);
+                familyTree.date d = new familyTree.date(ss[0], ss[1], ss[2],true);
                 return d;
             }
             catch (Exception)
             {
-                return new family.date();
+                return new familyTree.date();
             }
         }
         
@@ -572,7 +571,7 @@ namespace velnevo.smallForms
                     ArrayList al = new ArrayList();
                     foreach (string s in ss)
                     {
-                        family.person p1 = new family.person(s, sex, new family.date(), new family.date(), true, "", getInfo("住址", dr), "", null, getInfo("配偶籍贯", dr), "", "", "");
+                        family.person p1 = new family.person(s, sex, new familyTree.date(), new familyTree.date(), true, "", getInfo("住址", dr), "", null, getInfo("配偶籍贯", dr), "", "", "");
                         al临时导入.Add(p1);
                         al.Add(p1);
                     }
@@ -628,19 +627,18 @@ namespace velnevo.smallForms
             //get EXCEL
             try
             {
-                Microsoft.Office.Interop.Excel.Application xlApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(
-                              Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
                 xlApp.Visible = false;
                 object missing = Missing.Value;
                 Microsoft.Office.Interop.Excel.Workbook xlWorkBook = xlApp.Workbooks.Open(filePath, missing, false,
                     missing, missing, missing, true, missing, missing, true, missing, missing, missing, missing, missing);
 
                 Microsoft.Office.Interop.Excel.Worksheet xlWorkSheet = xlWorkBook.Worksheets[1] as Microsoft.Office.Interop.Excel.Worksheet;
-                string connectionString_Excel = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filePath + ";Extended Properties='Excel 8.0;HDR=False;IMEX=1'";
+                string connectionString_Excel = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filePath + ";Extended Properties='Excel 8.0;HDR=Yes;IMEX=1'";
                 OleDbConnection connection = new OleDbConnection(connectionString_Excel);
 
                 connection.Open();
-                string sqlStatement = "SELECT * FROM  [" + xlWorkSheet.Name + "]";
+                string sqlStatement = "SELECT * FROM  [" + xlWorkSheet.Name + "$]";
                 OleDbDataAdapter adapter = new OleDbDataAdapter(sqlStatement, connection);
                 DataSet ds = new DataSet();
                 adapter.Fill(ds, xlWorkSheet.Name);

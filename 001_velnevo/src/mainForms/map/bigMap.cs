@@ -6,10 +6,6 @@ using family;
 
 namespace velnevo.mainForms.map
 {
-    using method = drawMap.method;
-    using myFam = addresses.myFamily;
-    using infos = information.familyInfos;
-
     public partial class bigMap : Form
     {
         /// <summary>
@@ -108,7 +104,7 @@ namespace velnevo.mainForms.map
         {
             if (menuPerson != null)
             { 
-                information.familyInfos.showPerson(menuPerson);
+                infos.showPerson(menuPerson);
                 mainWinForm.mainWin.uiMainMenu_click(mainWinForm.mainWin.uiMainMenu_showPerson);
                 // Restores the main window and gives it focus, so the result shows there.
                 mainWinForm.mainWin.WindowState = FormWindowState.Normal;
@@ -146,7 +142,7 @@ namespace velnevo.mainForms.map
             {
                 infos.FrmTreeMap.makeTreeMap(menuPerson);
                 // The viewer takes the same Image object that FrmTreeMap shows after rebuilding.
-                pic图谱.BackgroundImage = information.familyInfos.FrmTreeMap.pic图谱.BackgroundImage;
+                pic图谱.BackgroundImage = infos.FrmTreeMap.pic图谱.BackgroundImage;
                 label1.Text = menuPerson.name + "的系谱图 尺寸：" + pic图谱.BackgroundImage.Size.Width + "×" + pic图谱.BackgroundImage.Height + "   ";
                 // Resets size, position and slider, which still fit the previous chart.
                 btn图谱百分百_Click(null, null);
@@ -162,7 +158,7 @@ namespace velnevo.mainForms.map
                 if (p != null)
                 {
                     infos.FrmTreeMap.makeTreeMap(p);
-                    pic图谱.BackgroundImage = information.familyInfos.FrmTreeMap.pic图谱.BackgroundImage;
+                    pic图谱.BackgroundImage = infos.FrmTreeMap.pic图谱.BackgroundImage;
                     label1.Text = p.name + "的系谱图 尺寸：" + pic图谱.BackgroundImage.Size.Width + "×" + pic图谱.BackgroundImage.Height+ "   ";
                     btn图谱百分百_Click(null, null);
                 }

@@ -1,0 +1,104 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using family;
+
+namespace velnevo.mainForms
+{
+    /// <summary>
+    /// 成员列表：家族世系树与全部成员；选中设定infos.selectedPerson，左键拖动用于关系设置
+    /// </summary>
+    public class list : Form
+    {
+        internal Panel pl = new Panel();
+        internal Label lblSelectedMan = new Label();
+        internal TreeView treeView1 = new TreeView();
+        internal ListView listView1 = new ListView();
+
+        public list()
+        {
+            pl.Size = new Size(200, 518);
+            lblSelectedMan.SetBounds(2, 2, 196, 20);
+            lblSelectedMan.ForeColor = Color.Navy;
+            treeView1.SetBounds(2, 24, 196, 240);
+            listView1.SetBounds(2, 268, 196, 248);
+            listView1.View = View.List;
+            listView1.MultiSelect = false;
+            listView1.HideSelection = false;
+            listView1.ContextMenuStrip = infos.FrmTreeMap.contextMenuStrip1;
+            treeView1.HideSelection = false;
+            treeView1.AfterSelect += new TreeViewEventHandler(treeView1_AfterSelect);
+            listView1.SelectedIndexChanged += new EventHandler(listView1_SelectedIndexChanged);
+            treeView1.ItemDrag += new ItemDragEventHandler(item_Drag);
+            listView1.ItemDrag += new ItemDragEventHandler(item_Drag);
+            treeView1.MouseUp += new MouseEventHandler(list_MouseUp);
+            listView1.MouseUp += new MouseEventHandler(list_MouseUp);
+            pl.Controls.AddRange(new Control[] { lblSelectedMan, treeView1, listView1 });
+            this.Controls.Add(pl);
+        }
+
+        public void frushList()
+        {
+            treeView1.Nodes.Clear();
+            listView1.Items.Clear();
+            if (myFam.nowFamily == null) return;
+            foreach (person p in myFam.getFirstMen())
+            {
+                treeView1.Nodes.Add(newNode(p));
+            }
+            treeView1.ExpandAll();
+            foreach (person p in myFam.nowFamily.getAllMembers())
+            {
+                ListViewItem item = new ListViewItem(p.name);
+                item.Tag = p;
+                listView1.Items.Add(item);
+            }
+        }
+
+        private TreeNode newNode(person p)
+        {
+            TreeNode t = new TreeNode(p.name);
+            t.Tag = p;
+            foreach (person child in myFam.getChildren(p, true))
+            {
+                t.Nodes.Add(newNode(child));
+            }
+            return t;
+        }
+
+        private void select(person p)
+        {
+            infos.selectedPerson = p;
+            lblSelectedMan.Text = p == null ? "" : "选中：" + p.name;
+        }
+
+        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            select(e.Node.Tag as person);
+        }
+
+        private void listView1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (listView1.SelectedItems.Count > 0)
+            {
+                select(listView1.SelectedItems[0].Tag as person);
+            }
+        }
+
+        private void item_Drag(object sender, ItemDragEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left) return;
+            person p = e.Item is TreeNode ? (e.Item as TreeNode).Tag as person : (e.Item as ListViewItem).Tag as person;
+            select(p);
+            infos.showMovePerson(p);
+        }
+
+        private void list_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (infos.FrmConMovPerson.showing)
+            {
+                infos.FrmConMovPerson.hideFrm();
+            }
+        }
+    }
+}
