@@ -54,6 +54,10 @@ namespace mainWinForm
             }
             Panel[] pages = { infos.FrmIndex.pl, infos.FrmCloud.pl, infos.FrmWriteInfo.pl,
                               infos.FrmConnection.pl, infos.FrmShowMember.pl, infos.FrmTreeMap.pl };
+            if (w == showWin.家谱库)
+            {
+                infos.FrmCloud.FrmWorkSpace.showBooks();
+            }
             plShow.Controls.Clear();
             pages[(int)w].Location = new Point(0, 0);
             plShow.Controls.Add(pages[(int)w]);

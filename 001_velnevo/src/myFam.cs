@@ -740,7 +740,7 @@ namespace velnevo
                             {
                                 if (p1.guid == p.guid)
                                 {
-                                    al.Add(p1);
+                                    al.Add(p.partner.firstPerson);
                                     return al;
                                 }
                             }
@@ -785,7 +785,7 @@ namespace velnevo
                         {
                             if (p1.guid == p.guid)
                             {
-                                al.Add(p1);
+                                al.Add(r.firstPerson);
                                 return al;
                             }
                         }

@@ -32,8 +32,6 @@ namespace velnevo.mainForms.cloudForms
             btnNew.Click += new EventHandler(btnNew_Click);
             panel1.Controls.Add(flpBooks);
             panel1.Controls.Add(btnNew);
-            // 工作区在程序启动后才设定，所以显示时才读取
-            panel1.VisibleChanged += new EventHandler(panel1_VisibleChanged);
         }
 
         private void addInput(string text, TextBox tb, int x)
@@ -46,14 +44,9 @@ namespace velnevo.mainForms.cloudForms
             panel1.Controls.Add(tb);
         }
 
-        private void panel1_VisibleChanged(object sender, EventArgs e)
-        {
-            if (panel1.Visible)
-            {
-                showBooks();
-            }
-        }
-
+        /// <summary>
+        /// 工作区在程序启动后才设定，所以显示此页时才读取（mainWin.uiMainMenu_click）
+        /// </summary>
         internal void showBooks()
         {
             flpBooks.Controls.Clear();
