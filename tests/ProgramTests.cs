@@ -22,7 +22,7 @@ namespace tests
         /// <summary>
         /// 张父 and 王母 (married in) with 张一 and 张二, entered and related on the program's pages.
         /// </summary>
-        void make()
+        internal void make()
         {
             Ui.newFamily("张");
             father = Ui.add("张父", "男", true, 1950);

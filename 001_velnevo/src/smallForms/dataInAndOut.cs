@@ -514,7 +514,7 @@ namespace velnevo.smallForms
             try
             {
                 string s = getInfo(p, dr);
-                string[] ss = s.Split('.');
+                string[] ss = s.Split('.', '年', '月', '日');
                 familyTree.date d = new familyTree.date(ss[0], ss[1], ss[2],true);
                 return d;
             }
