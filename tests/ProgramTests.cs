@@ -308,7 +308,7 @@ namespace tests
             Assert.IsType<family.family>(method.openObject(path));
         }
 
-        static System.Collections.Generic.IEnumerable<Control> all(Control c)
+        internal static System.Collections.Generic.IEnumerable<Control> all(Control c)
         {
             yield return c;
             foreach (Control k in c.Controls)

@@ -83,6 +83,10 @@ namespace velnevo.mainForms
 
         internal void btnClear_Click(object sender, EventArgs e)
         {
+            if (null == myFam.nowFamily)
+            {
+                return;
+            }
             // New entries default to this family, so the name starts with the family name. At
             // equal length the generation handler does nothing.
             this.tbName.Text = myFam.nowFamily.familyName;
