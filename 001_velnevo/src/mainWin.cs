@@ -35,6 +35,17 @@ namespace mainWinForm
         {
             frm.Focus();
         }
+        /// <summary>
+        /// 各页面的pl，顺序同showWin
+        /// </summary>
+        internal static Panel[] pages
+        {
+            get
+            {
+                return new Panel[] { infos.FrmIndex.pl, infos.FrmCloud.pl, infos.FrmWriteInfo.pl,
+                                     infos.FrmConnection.pl, infos.FrmShowMember.pl, infos.FrmTreeMap.pl };
+            }
+        }
         public static uiButton uiMainMenu_Index { get { return frm.uiMainMenu_Index; } }
         public static uiButton uiMainMenu_Cloud { get { return frm.uiMainMenu_Cloud; } }
         public static uiButton uiMainMenu_InfoWrite { get { return frm.uiMainMenu_InfoWrite; } }
@@ -52,8 +63,6 @@ namespace mainWinForm
             {
                 w = showWin.家谱库;
             }
-            Panel[] pages = { infos.FrmIndex.pl, infos.FrmCloud.pl, infos.FrmWriteInfo.pl,
-                              infos.FrmConnection.pl, infos.FrmShowMember.pl, infos.FrmTreeMap.pl };
             if (w == showWin.家谱库)
             {
                 infos.FrmCloud.FrmWorkSpace.showBooks();
@@ -93,7 +102,13 @@ namespace mainWinForm
             this.FormBorderStyle = FormBorderStyle.None;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "云家谱";
-            this.Size = new Size(1160, 590);
+            // 页面按字体缩放（Mono下比设计时大），plShow取最大的页面
+            Size page = new Size(0, 0);
+            foreach (Panel p in mainWin.pages)
+            {
+                page = new Size(Math.Max(page.Width, p.Width), Math.Max(page.Height, p.Height));
+            }
+            this.Size = new Size(205 + page.Width + 5, 64 + page.Height + 5);
             this.BackgroundImage = infos.setBgMap(this.Size);
             Label lblTitle = new Label();
             lblTitle.SetBounds(12, 20, 150, 30);
@@ -127,7 +142,8 @@ namespace mainWinForm
             plMain.SetBounds(0, 64, this.Width, this.Height - 66);
             plMain.BackColor = Color.Transparent;
             infos.FrmList.pl.Location = new Point(2, 0);
-            plShow.SetBounds(205, 0, 950, 518);
+            infos.FrmList.pl.Height = page.Height;
+            plShow.SetBounds(205, 0, page.Width, page.Height);
             plShow.BackColor = Color.Transparent;
             plMain.Controls.Add(infos.FrmList.pl);
             plMain.Controls.Add(plShow);

@@ -22,6 +22,7 @@ namespace velnevo.mainForms
             lblSelectedMan.ForeColor = Color.Navy;
             treeView1.SetBounds(2, 24, 196, 240);
             listView1.SetBounds(2, 268, 196, 248);
+            listView1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
             listView1.View = View.List;
             listView1.MultiSelect = false;
             listView1.HideSelection = false;
