@@ -162,9 +162,11 @@ namespace tests
             Ui.pump();
             velnevo.controls.shotInfo slot = infos.FrmConnection.psi_Father;
             Cursor.Position = new Point(infos.conLocation.X + slot.Left + slot.Width / 2, infos.conLocation.Y + slot.Top + slot.Height / 2);
-            TreeNode node = infos.FrmList.treeView1.Nodes[0];
-            typeof(TreeView).GetMethod("OnItemDrag", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(infos.FrmList.treeView1, new object[] { new ItemDragEventArgs(MouseButtons.Left, node) });
+            // 张父 is chosen in the list, then dragged out of it with the left button held.
+            infos.FrmList.treeView1.SelectedNode = infos.FrmList.treeView1.Nodes[0];
+            Assert.Same(father, infos.selectedPerson);
+            typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(infos.FrmList.treeView1, new object[] { new MouseEventArgs(MouseButtons.Left, 0, -5, 10, 0) });
             Assert.True(infos.FrmConMovPerson.showing);
             Ui.pump(500);
             infos.FrmConMovPerson.hideFrm();

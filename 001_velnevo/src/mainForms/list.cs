@@ -30,8 +30,8 @@ namespace velnevo.mainForms
             treeView1.HideSelection = false;
             treeView1.AfterSelect += new TreeViewEventHandler(treeView1_AfterSelect);
             listView1.SelectedIndexChanged += new EventHandler(listView1_SelectedIndexChanged);
-            treeView1.ItemDrag += new ItemDragEventHandler(item_Drag);
-            listView1.ItemDrag += new ItemDragEventHandler(item_Drag);
+            treeView1.MouseMove += new MouseEventHandler(list_MouseMove);
+            listView1.MouseMove += new MouseEventHandler(list_MouseMove);
             treeView1.MouseUp += new MouseEventHandler(list_MouseUp);
             listView1.MouseUp += new MouseEventHandler(list_MouseUp);
             pl.Controls.AddRange(new Control[] { lblSelectedMan, treeView1, listView1 });
@@ -86,12 +86,16 @@ namespace velnevo.mainForms
             }
         }
 
-        private void item_Drag(object sender, ItemDragEventArgs e)
+        /// <summary>
+        /// 左键把选中的成员拖出列表时，开始关系设置的拖动
+        /// </summary>
+        private void list_MouseMove(object sender, MouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Left) return;
-            person p = e.Item is TreeNode ? (e.Item as TreeNode).Tag as person : (e.Item as ListViewItem).Tag as person;
-            select(p);
-            infos.showMovePerson(p);
+            if (e.Button == MouseButtons.Left && infos.selectedPerson != null && !infos.FrmConMovPerson.showing
+                && !(sender as Control).ClientRectangle.Contains(e.Location))
+            {
+                infos.showMovePerson(infos.selectedPerson);
+            }
         }
 
         private void list_MouseUp(object sender, MouseEventArgs e)
