@@ -127,10 +127,20 @@ namespace tests
             Assert.Equal(1975, son.birthDay.year);
             Assert.Equal(4, myFam.nowFamily.getAllMembers().Count);
 
+            string photo = Path.Combine(Ui.temp(), "photo.png");
+            new Bitmap(4, 3).Save(photo, System.Drawing.Imaging.ImageFormat.Png);
             PictureBox pic = Ui.get<PictureBox>(infos.FrmWriteInfo, "picPhotoShow");
-            pic.Image = new Bitmap(4, 4);
+            Ui.answer(() => Ui.click(infos.FrmWriteInfo, "btn选择照片"), f =>
+            {
+                all(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = photo;
+                f.AcceptButton.PerformClick();
+            });
+            Assert.Equal(new Size(4, 3), pic.Image.Size);
             Ui.click(infos.FrmWriteInfo, "btn清除照片");
             Assert.Null(pic.Image);
+            pic.Image = Image.FromFile(photo);
+            person withPhoto = Ui.add("张照", "女");
+            Assert.Equal(new Size(4, 3), ((photo)Assert.Single(withPhoto.photos)).bmp.Size);
 
             infos.nowConPersonName = son.name;
             infos.editPersonUseTo = "父亲";
@@ -212,6 +222,15 @@ namespace tests
             Assert.Equal(new Size(152, 152), t.pic图谱.Size);
             Ui.click(t, "btn图谱全显");
             Assert.Equal(Ui.get<Panel>(t, "panel8").Height, t.pic图谱.Height);
+
+            string png = Path.Combine(Ui.temp(), "chart.png");
+            Ui.answer(() => Ui.click(t, "btnt图谱另存为"), f =>
+            {
+                all(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = png;
+                f.AcceptButton.PerformClick();
+            });
+            Assert.Equal("保存完成！", Ui.boxes.Single().Split(' ')[0]);
+            Assert.Equal(new Size(152, 152), Image.FromFile(png).Size);
 
             Ui.click(t, "btnFullScreen");
             velnevo.mainForms.map.bigMap big = Application.OpenForms.OfType<velnevo.mainForms.map.bigMap>().Single();
