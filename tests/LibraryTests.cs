@@ -75,6 +75,16 @@ namespace tests
             return ft;
         }
 
+        /// <summary>
+        /// oldFamily saved by the old version's own code.
+        /// </summary>
+        internal static string oldFile()
+        {
+            string path = Path.Combine(Ui.temp(), "old.fam");
+            new familyTree.family().saveFamilyTree(path, oldFamily());
+            return path;
+        }
+
         [Fact]
         public void familyTree_saves_reopens_and_answers_its_queries()
         {

@@ -311,8 +311,7 @@ namespace tests
         public void an_old_file_is_converted_and_opened()
         {
             Ui.start();
-            string path = Path.Combine(Ui.temp(), "old.fam");
-            new familyTree.family().saveFamilyTree(path, LibraryTests.oldFamily());
+            string path = LibraryTests.oldFile();
             myFam.familyChange = false;
             Ui.answer(() => myFam.loadFamily(path), f => Ui.click(all(f).First(c => c.Text == "转换")));
             family.family fam = myFam.nowFamily;

@@ -149,8 +149,7 @@ namespace tests
         public void an_old_file_stays_as_it_is_when_the_conversion_is_cancelled()
         {
             Ui.start();
-            string path = Path.Combine(Ui.temp(), "old.fam");
-            new familyTree.family().saveFamilyTree(path, LibraryTests.oldFamily());
+            string path = LibraryTests.oldFile();
             myFam.familyChange = false;
             Ui.answer(() => myFam.loadFamily(path), f => Ui.click(ProgramTests.all(f).First(c => c.Text == "取消")));
             Assert.Null(myFam.nowFamily);
