@@ -160,6 +160,19 @@ namespace tests
             Assert.Equal(new object[] { son, daughter }, myFam.getBrothers(son, true).ToArray());
             Assert.Contains(father.children, myFam.nowFamily.relations.Cast<relation>());
             Assert.Same(father, myFam.getFather(son, false));
+
+            // The member to set chosen from the list's right-click menu.
+            infos.FrmConnection.reflush();
+            infos.selectedPerson = daughter;
+            ContextMenuStrip menu = infos.FrmTreeMap.contextMenuStrip1;
+            typeof(ContextMenuStrip).GetField("source_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .SetValue(menu, infos.FrmList.listView1);
+            menu.Show(infos.FrmList.listView1, new Point(5, 5));
+            menu.Items[2].PerformClick();
+            menu.Close();
+            Assert.Same(daughter, infos.FrmConnection.psi_Main.per);
+            Assert.Same(father, infos.FrmConnection.psi_Father.per);
+            Assert.Equal(showWin.关系设置, infos.nowShow);
         }
 
         [Fact]
