@@ -111,7 +111,7 @@ namespace mainWinForm
             this.Size = new Size(205 + page.Width + 5, 64 + page.Height + 5);
             this.BackgroundImage = infos.setBgMap(this.Size);
             Label lblTitle = new Label();
-            lblTitle.SetBounds(12, 20, 150, 30);
+            lblTitle.SetBounds(12, 14, 160, 44);
             lblTitle.Text = "云家谱";
             lblTitle.BackColor = Color.Transparent;
             lblTitle.Font = new Font("宋体", 18F, FontStyle.Bold);
