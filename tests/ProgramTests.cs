@@ -142,6 +142,20 @@ namespace tests
             person withPhoto = Ui.add("张照", "女");
             Assert.Equal(new Size(4, 3), ((photo)Assert.Single(withPhoto.photos)).bmp.Size);
 
+            // A dead member: 已故 and the death date lie clear of the panel below them; the month and day are typed as one digit.
+            Panel below = Ui.get<Panel>(infos.FrmWriteInfo, "pl录入信息");
+            Assert.False(below.Bounds.IntersectsWith(Ui.get<Panel>(infos.FrmWriteInfo, "panel12").Bounds));
+            Ui.get<RadioButton>(infos.FrmWriteInfo, "rdbDied").Checked = true;
+            velnevo.controls.getDate death = Ui.get<velnevo.controls.getDate>(infos.FrmWriteInfo, "getDate2");
+            Assert.False(below.Bounds.IntersectsWith(death.Bounds));
+            NumericUpDown[] typed = death.Controls.OfType<NumericUpDown>().ToArray();
+            typed[0].Text = "2001";
+            typed[1].Text = "3";
+            typed[2].Text = "9";
+            person dead = Ui.add("张故", "男");
+            Assert.False(dead.live);
+            Assert.Equal("2001年3月9日", dead.dieDay.ToString());
+
             infos.nowConPersonName = son.name;
             infos.editPersonUseTo = "父亲";
             person grandpa = Ui.add("张祖", "男", true, 1920);
@@ -262,12 +276,17 @@ namespace tests
 
             string dir = Ui.temp();
             velnevo.mainForms.map.cutMap cut = new velnevo.mainForms.map.cutMap("张父", new Bitmap(250, 120));
-            cut.nudW.Value = 100;
-            cut.nudH.Value = 100;
+            cut.nudW.Text = "100";
+            cut.nudH.Text = "100";
             cut.tbFolder.Text = dir;
             Ui.click(cut.btnCut);
             Assert.Equal(6, Directory.GetFiles(dir, "*.png").Length);
             Assert.Equal(new Size(50, 20), Image.FromFile(Path.Combine(dir, "张父_2_3.png")).Size);
+            // The width typed again for a second cut.
+            cut.nudW.Text = "125";
+            cut.tbFolder.Text = dir = Ui.temp();
+            Ui.click(cut.btnCut);
+            Assert.Equal(4, Directory.GetFiles(dir, "*.png").Length);
         }
 
         [Fact]
@@ -276,8 +295,11 @@ namespace tests
             make();
             infos.FrmTreeMap.makeTreeMap(son);
             velnevo.mainForms.map.setMap sm = new velnevo.mainForms.map.setMap();
-            sm.nudWaiW.Value = 100;
-            sm.nudWaiH.Value = 90;
+            // A width typed, the box left (which takes the number), then typed again.
+            sm.nudWaiW.Text = "9";
+            Ui.call(sm.nudWaiW, "ValidateEditText");
+            sm.nudWaiW.Text = "100";
+            sm.nudWaiH.Text = "90";
             sm.btnColors[1, 0].BackColor = Color.Red;
             Ui.click(sm.btnOk);
             Assert.Equal(new Size(100, 90), infos.FrmTreeMap.pic图谱.BackgroundImage.Size);
@@ -298,9 +320,15 @@ namespace tests
             Assert.Same(father, root.Tag);
             Assert.Equal(new[] { "张一", "张二" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
             Assert.Equal(4, infos.FrmList.listView1.Items.Count);
+            infos.FrmList.treeView1.SelectedNode = root;
             infos.FrmList.listView1.Items[3].Selected = true;
             Assert.Same(mother, infos.selectedPerson);
             Assert.Equal("选中：王母", infos.FrmList.lblSelectedMan.Text);
+            // A click on the node still chosen in the tree chooses it again.
+            Rectangle r = root.Bounds;
+            foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
+                Ui.call(infos.FrmList.treeView1, m, new MouseEventArgs(MouseButtons.Left, 1, r.X + 2, r.Y + 2, 0));
+            Assert.Same(father, infos.selectedPerson);
             Assert.Same(infos.FrmTreeMap.contextMenuStrip1, infos.FrmList.listView1.ContextMenuStrip);
         }
 

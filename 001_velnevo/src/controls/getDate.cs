@@ -57,7 +57,7 @@ namespace velnevo.controls
 
         public date Date
         {
-            get { return new date((int)nudYear.Value, (int)nudMonth.Value, (int)nudDay.Value, rbGong.Checked); }
+            get { return new date(method.boxNumber(nudYear), method.boxNumber(nudMonth), method.boxNumber(nudDay), rbGong.Checked); }
         }
 
         public void setDate(date d)

@@ -29,6 +29,7 @@ namespace velnevo.mainForms
             listView1.ContextMenuStrip = infos.FrmTreeMap.contextMenuStrip1;
             treeView1.HideSelection = false;
             treeView1.AfterSelect += new TreeViewEventHandler(treeView1_AfterSelect);
+            treeView1.NodeMouseClick += new TreeNodeMouseClickEventHandler(treeView1_NodeMouseClick);
             listView1.SelectedIndexChanged += new EventHandler(listView1_SelectedIndexChanged);
             treeView1.MouseMove += new MouseEventHandler(list_MouseMove);
             listView1.MouseMove += new MouseEventHandler(list_MouseMove);
@@ -74,6 +75,14 @@ namespace velnevo.mainForms
         }
 
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            select(e.Node.Tag as person);
+        }
+
+        /// <summary>
+        /// 点击仍选中的节点时AfterSelect不发生，点击也选定
+        /// </summary>
+        private void treeView1_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             select(e.Node.Tag as person);
         }

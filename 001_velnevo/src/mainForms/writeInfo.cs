@@ -15,9 +15,9 @@ namespace velnevo.mainForms
         public writeInfo()
         {
             InitializeComponent();
-            // Living is checked by default. At y=211 the panel lies over the death-date picker. At
-            // y=272, which is used when the person is dead, the picker shows.
-            this.pl录入信息.Location = new System.Drawing.Point(256, 211);
+            // Living is checked by default. Under panel12 (y=211 at scale 1) the panel lies over the death-date picker.
+            // Under the picker (y=272), which is used when the person is dead, the picker shows.
+            this.pl录入信息.Location = new System.Drawing.Point(256, this.panel12.Bottom + 2);
         }
         /// <summary>
         /// 性别选择
@@ -65,11 +65,11 @@ namespace velnevo.mainForms
         {
             if (this.rdbLive.Checked)
             {
-                this.pl录入信息.Location = new System.Drawing.Point(this.pl录入信息.Location.X, 211);
+                this.pl录入信息.Location = new System.Drawing.Point(this.pl录入信息.Location.X, this.panel12.Bottom + 2);
             }
             else
             {
-                this.pl录入信息.Location = new System.Drawing.Point(this.pl录入信息.Location.X, 272);
+                this.pl录入信息.Location = new System.Drawing.Point(this.pl录入信息.Location.X, this.getDate2.Bottom + 3);
             }
         }
 

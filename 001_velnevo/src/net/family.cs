@@ -436,6 +436,15 @@ namespace velnevo
                 throw ex;
             }
         }
+        /// <summary>
+        /// 数字框中显示的数，限于其最小、最大值（Mono在代码设值后不把用户的下一次输入记入Value）
+        /// </summary>
+        public static int boxNumber(System.Windows.Forms.NumericUpDown n)
+        {
+            decimal d;
+            if (!decimal.TryParse(n.Text, out d)) d = n.Value;
+            return (int)Math.Max(n.Minimum, Math.Min(n.Maximum, d));
+        }
         public static object openObject(string path)
         {
             try

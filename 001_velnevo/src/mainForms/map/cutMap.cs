@@ -66,8 +66,8 @@ namespace velnevo.mainForms.map
                 lblInfo.Text = "请选择保存的目录";
                 return;
             }
-            int w = (int)nudW.Value;
-            int h = (int)nudH.Value;
+            int w = method.boxNumber(nudW);
+            int h = method.boxNumber(nudH);
             int count = 0;
             for (int y = 0; y * h < image.Height; y++)
             {

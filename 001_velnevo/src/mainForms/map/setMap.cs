@@ -100,9 +100,9 @@ namespace velnevo.mainForms.map
         private void btnOk_Click(object sender, EventArgs e)
         {
             mapSet ms = new mapSet();
-            ms.waiSize = new Size((int)nudWaiW.Value, (int)nudWaiH.Value);
-            ms.neiSize = new Size((int)nudNeiW.Value, (int)nudNeiH.Value);
-            ms.maxFont = (int)nudFont.Value;
+            ms.waiSize = new Size(method.boxNumber(nudWaiW), method.boxNumber(nudWaiH));
+            ms.neiSize = new Size(method.boxNumber(nudNeiW), method.boxNumber(nudNeiH));
+            ms.maxFont = method.boxNumber(nudFont);
             for (int i = 0; i < 2; i++)
                 for (int j = 0; j < 3; j++)
                     ms.colors[i, j] = btnColors[i, j].BackColor;
