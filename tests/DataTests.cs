@@ -53,7 +53,7 @@ namespace tests
             Assert.Equal(4, ((family.family)method.openObject(Path.Combine(dir, "张氏家谱.fam"))).getAllMembers().Count);
             export(d, dir, "rd");
             Assert.Contains("全谱收录：4人", File.ReadAllText(Path.Combine(dir, "张氏家谱", "家谱简介.txt"), Encoding.GetEncoding("gb2312")));
-            Assert.True(File.Exists(Path.Combine(dir, "张氏家谱", "张父", "张父的儿女们", "张二", "张二的简介.txt")));
+            Assert.Contains("性别：女", File.ReadAllText(Path.Combine(dir, "张氏家谱", "张父", "张父的儿女们", "张二", "张二的简介.txt"), Encoding.GetEncoding("gb2312")));
             Assert.True(File.Exists(Path.Combine(dir, "张氏家谱", "张父", "张父的夫人", "王母", "王母的简介.txt")));
             export(d, dir, "rdTXT");
             Assert.StartsWith("张父  男  ", File.ReadAllText(Path.Combine(dir, "张氏家谱家谱.txt"), Encoding.GetEncoding("gb2312")));
@@ -100,6 +100,12 @@ namespace tests
             Ui.answer(() => Ui.click(d, "btn导入"));
             Assert.Equal(new[] { "张父", "王母" }, myFam.nowFamily.getAllMembers().Cast<person>().Select(p => p.name).ToArray());
             Assert.Same(father.partner, myFam.nowFamily.relations[0]);
+            Assert.Same(father, myFam.getPartner((person)myFam.nowFamily.getAllMembers()[1], true)[0]);
+            // Everyone imported: 王母 holds 张父's relation too, and it is not added a second time.
+            Ui.click(d, "btn全选");
+            Ui.answer(() => Ui.click(d, "btn导入"));
+            Assert.Equal(4, myFam.nowFamily.getAllMembers().Count);
+            Assert.Single(myFam.nowFamily.relations);
             Ui.click(d, "btnClose");
         }
 

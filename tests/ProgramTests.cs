@@ -306,6 +306,14 @@ namespace tests
             set kept = (set)method.openObject(Program.setFile);
             Assert.Equal(new Size(100, 90), kept.mapSet.waiSize);
             Assert.Equal(Color.Red.ToArgb(), kept.mapSet.colors[1, 0].ToArgb());
+            // 最大字号 6 draws the names smaller than 10; 内框 3×3 is taken as 3×5, the least that gives a name a size.
+            byte[] at10 = png(infos.FrmTreeMap.pic图谱.BackgroundImage);
+            sm.nudFont.Text = "6";
+            Ui.click(sm.btnOk);
+            Assert.NotEqual(at10, png(infos.FrmTreeMap.pic图谱.BackgroundImage));
+            sm.nudNeiW.Text = sm.nudNeiH.Text = "3";
+            Ui.click(sm.btnOk);
+            Assert.Equal(new Size(3, 5), infos.set.mapSet.neiSize);
             Ui.click(sm.btnDefault);
             Ui.click(sm.btnOk);
             Assert.Equal(new Size(76, 76), infos.set.mapSet.waiSize);
@@ -367,6 +375,20 @@ namespace tests
             Assert.Equal(new object[] { second, third }, myFam.getBrothers(third, true).ToArray());
             Assert.Equal(0, third.sex);
             Assert.IsType<family.family>(method.openObject(path));
+
+            // A .fam that holds neither: 转换 says so and closes the dialog, so loadFamily returns.
+            string other = Path.Combine(Ui.temp(), "list.fam");
+            method.saveObject(other, new ArrayList());
+            // The click waits for the timer's turn to end, so that the timer answers the box that it opens.
+            Ui.answer(() => myFam.loadFamily(other), f => f.BeginInvoke((Action)(() => Ui.click(all(f).First(c => c.Text == "转换")))));
+            Assert.Equal("打开失败", Ui.boxes.Single().Split(' ')[0]);
+        }
+
+        static byte[] png(Image image)
+        {
+            MemoryStream m = new MemoryStream();
+            image.Save(m, System.Drawing.Imaging.ImageFormat.Png);
+            return m.ToArray();
         }
 
         internal static System.Collections.Generic.IEnumerable<Control> all(Control c)

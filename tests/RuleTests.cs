@@ -88,6 +88,29 @@ namespace tests
         }
 
         [Fact]
+        public void a_sibling_added_by_新建_or_by_button_keeps_the_member_among_the_fathers_children()
+        {
+            Ui.newFamily("张");
+            person father = Ui.add("张父", "男"), a = Ui.add("张一", "男"), b = Ui.add("张二", "男");
+            Ui.relate(father, children: new[] { a });
+            // 张一, who has a father and no siblings yet, gets a brother entered by 新建.
+            velnevo.mainForms.connection con = infos.FrmConnection;
+            con.reflush();
+            infos.selectedPerson = a;
+            Ui.click(con, "btng选择要设置者");
+            Ui.click(con, "button5");
+            person c = Ui.add("张三", "男");
+            Ui.click(con, "btng完成设置");
+            Assert.Equal(new object[] { c, a }, myFam.getChildren(father, true).ToArray());
+            Assert.Same(father, myFam.getFather(a, true));
+            // 张二, who has no father, gets 张父, whose children are set, and them as siblings by button:
+            // he stands in the panel after the first sibling added.
+            Ui.relate(b, father: father, siblings: new[] { c, a });
+            Assert.Equal(new object[] { c, b, a }, myFam.getChildren(father, true).ToArray());
+            Assert.Same(father, myFam.getFather(b, true));
+        }
+
+        [Fact]
         public void first_men_are_the_founders_of_each_line_once()
         {
             Ui.newFamily("张");

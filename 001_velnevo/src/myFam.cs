@@ -396,7 +396,7 @@ namespace velnevo
         {
             string back = "╭(￣m￣*)╮信息介绍：";
             back += "\r\n姓名：" + p.name;
-            back += "\r\n性别：" + p.sex;
+            back += "\r\n性别：" + p.sexString;
             // Age is worked out up to the current calendar year, as the label states.
             back += "\r\n年龄：" + p.AgeString()+"  (算到公元"+DateTime.Now.Year.ToString()+"年)";
             back += "\r\n辈份：" + p.beiFen;

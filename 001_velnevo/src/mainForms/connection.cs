@@ -517,8 +517,8 @@ namespace velnevo.mainForms
                 }
                 else
                 {
-                    relasePersons( p.father,brothers);
-                    rebultNewRelation(p.father, brothers, "亲子");
+                    relasePersons( psi_Father.per.children,brothers);
+                    rebultNewRelation(psi_Father.per.children, brothers, "亲子");
                 }
                 // The mother card is stored only as the father's spouse, and only when the father
                 // has no spouse relation yet.
@@ -935,6 +935,7 @@ namespace velnevo.mainForms
                     break;
                 case "兄弟姐妹":
                     newShotInfo(p, infos.FrmConnection.flp_Brohter);
+                    meInBrotherPanel();
                     break;
                 case "儿女":
                     newShotInfo(p, infos.FrmConnection.flp_Children);

@@ -217,6 +217,7 @@ namespace velnevo.mainForms
                     break;
                 case "兄弟姐妹":
                     infos.FrmConnection.newShotInfo(p, infos.FrmConnection.flp_Brohter);
+                    infos.FrmConnection.meInBrotherPanel();
                     break;
                 case "儿女":
                     infos.FrmConnection.newShotInfo(p, infos.FrmConnection.flp_Children);

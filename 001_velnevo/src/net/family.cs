@@ -161,7 +161,7 @@ namespace velnevo
         }
         private Font getFont(string[] ss, Size nsz, float maxSize)
         {
-            maxSize = nsz.Width / 4;
+            maxSize = Math.Min(maxSize, nsz.Width / 4f);
             int fontNum = ss.Length;
             if (ss.Length < 2) fontNum = 2;
             float f = (nsz.Height - 4f) / fontNum;

@@ -42,6 +42,12 @@ namespace velnevo.smallForms
         private void btnChange_Click(object sender, EventArgs e)
         {
             familyTree.FamilyTree old = new familyTree.family().openFamilyTree(path);
+            if (old == null)
+            {
+                MessageBox.Show("打开失败");
+                smallFrm.closeForm();
+                return;
+            }
             fam = new family.family();
             fam.familyName = old.familyName;
             fam.location = old.address;

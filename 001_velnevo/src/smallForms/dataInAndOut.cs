@@ -578,6 +578,7 @@ namespace velnevo.smallForms
                     family.relation relation = new family.relation();
                     relation.type = 2;
                     relation.firstPerson = p;
+                    foreach (family.person spouse in al) spouse.partner = relation;
                     if (ss.Length == 1)
                     {
                         relation.secondPerson = al[0] as family.person;
@@ -661,7 +662,8 @@ namespace velnevo.smallForms
                 {
                     family.person p = checkedListBox1.Items[i] as family.person;
                     myFam.nowFamily.addPerson(p);
-                    if (p.partner != null)
+                    // A row's spouses hold its relation too: it is added once.
+                    if (p.partner != null && !myFam.nowFamily.relations.Contains(p.partner))
                     {
                         myFam.nowFamily.relations.Add(p.partner);
                         if (p.partner.secondType)

@@ -27,6 +27,8 @@ namespace velnevo.mainForms.map
             addNumber("外框宽、高：", nudWaiW, nudWaiH, 10);
             addNumber("内框宽、高：", nudNeiW, nudNeiH, 40);
             addNumber("最大字号：", nudFont, null, 70);
+            // grawFamTree.getFont：字号为 (内框高 - 4) × 3/4 / 行数，须大于0
+            nudNeiH.Minimum = 5;
             // grawFamTree.setColor：第一行已故，第二行健在；列为男、女、未知
             string[] rows = { "已故", "健在" };
             string[] cols = { "男", "女", "未知" };
