@@ -337,6 +337,11 @@ namespace tests
             foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
                 Ui.call(infos.FrmList.treeView1, m, new MouseEventArgs(MouseButtons.Left, 1, r.X + 2, r.Y + 2, 0));
             Assert.Same(father, infos.selectedPerson);
+            // The list is drawn again (a second line now) with a node chosen: the chosen member stays.
+            Ui.add("张外", "男");
+            infos.FrmList.treeView1.SelectedNode = infos.FrmList.treeView1.Nodes[0];
+            infos.frushList();
+            Assert.Same(father, infos.selectedPerson);
             Assert.Same(infos.FrmTreeMap.contextMenuStrip1, infos.FrmList.listView1.ContextMenuStrip);
         }
 

@@ -41,6 +41,8 @@ namespace velnevo.mainForms
 
         public void frushList()
         {
+            // Mono's Nodes.Clear selects the next node when the chosen one is removed
+            treeView1.SelectedNode = null;
             treeView1.Nodes.Clear();
             listView1.Items.Clear();
             if (myFam.nowFamily == null) return;
