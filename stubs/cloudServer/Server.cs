@@ -133,9 +133,9 @@ namespace cloudServer
         {
             Server s = new Server(args[0], args[1]);
             s.Start();
-            Console.WriteLine("cloudServer: " + args[0] + " (Enter stops it)");
-            Console.ReadLine();
-            s.Stop();
+            // Reads no input: it serves, in the background as well, until it is ended (Ctrl+C, kill).
+            Console.WriteLine("cloudServer: " + args[0]);
+            Thread.Sleep(Timeout.Infinite);
         }
     }
 }
