@@ -29,10 +29,11 @@ namespace velnevo
            // "x.FAM" is rejected.
            if (ss[ss.Length - 1] == "fam")
            {
-               nowFamily = openFamily(path);
                // openFamily returns null only when the file deserializes to something other than
-               // family.family. A read error yields an empty new family and takes this normal
-               // branch. The null branch offers conversion of an older file.
+               // family.family: the null branch offers conversion of an older file. A read error
+               // has been told there and keeps the open family as it is.
+               try { nowFamily = openFamily(path); }
+               catch { return; }
                if (nowFamily != null)
                {
                    infos.FrmIndex.showFamilyInfo();
@@ -52,7 +53,7 @@ namespace velnevo
            {
                MessageBox.Show("格式不正确，请选择.fam格式文件");
            }
-           // These refreshes run on every outcome, including a rejected extension.
+           // These refreshes run on every outcome but a read error, including a rejected extension.
            infos.showFamilyInfo();
            infos.frushList();
            infos.iniFamily();
@@ -100,8 +101,8 @@ namespace velnevo
            }
          
            nowFamily = f;
-           // The member table is not rebuilt here, so fast lookups keep using the previous
-           // family's table until frushHashtable runs.
+           // The member table is rebuilt for the new family, which fast lookups read.
+           frushHashtable();
            infos.FrmIndex.showFamilyInfo();
        }
        /// <summary>
@@ -109,14 +110,18 @@ namespace velnevo
        /// </summary>
        internal static bool tipSave()
         {
-            // Yes saves to nowBook.path and clears the flag. No returns false with the flag still
-            // set, so the caller goes on and the changes are dropped.
+            // Yes saves to nowBook.path and clears the flag; a failed save returns true, as Cancel
+            // does. No returns false with the flag still set, so the caller goes on and the
+            // changes are dropped.
             if (nowFamily != null && familyChange)
             {
                 System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("是否保存当前家谱？", "提示", System.Windows.Forms.MessageBoxButtons.YesNoCancel);
                 if (dr == System.Windows.Forms.DialogResult.Yes)
                 {
-                    saveFamily();
+                    if (!saveFamily())
+                    {
+                        return true;
+                    }
                     familyChange = false;
                 }
                 else if (dr == System.Windows.Forms.DialogResult.Cancel)
@@ -126,12 +131,16 @@ namespace velnevo
             }
             return false;
         }
-       internal static void saveFamily()
+       internal static bool saveFamily()
        {
-           saveFamily(nowBook.path, nowFamily);
+           if (!saveFamily(nowBook.path, nowFamily))
+           {
+               return false;
+           }
            familyChange = false;
            infos.frushList();
            infos.iniFamily();
+           return true;
        }
        internal static void loadFamily(book b)
        {
@@ -139,7 +148,13 @@ namespace velnevo
            {
                return;
            }
+           family.family open = nowFamily;
            loadFamily(b.path);
+           // A wrong extension or a file that can't be read keeps the open family, and so its book.
+           if (nowFamily == open)
+           {
+               return;
+           }
            myFam.nowBook = b;
            infos.showFamilyInfo();
            familyChange = false;
@@ -152,7 +167,7 @@ namespace velnevo
         /// </summary>
         /// <param name="path"></param>
         /// <param name="ft"></param>
-        public static void saveFamily(string path, family.family ft)
+        public static bool saveFamily(string path, family.family ft)
         {
             try
             {
@@ -160,12 +175,13 @@ namespace velnevo
                 // write fails, ft still keeps the new time.
                 ft.lastTime = DateTime.Now;
                 method.saveObject(path, ft);
+                return true;
             }
             catch
             {
-                // Failure is reported only by this message, so callers cannot tell the save
-                // failed.
+                // The user is told, and false tells the caller that nothing was saved.
                 MessageBox.Show("保存失败！");
+                return false;
             }
         }
         /// <summary>
@@ -183,7 +199,7 @@ namespace velnevo
             catch
             {
                 MessageBox.Show("打开失败");
-                return new family.family();
+                throw;
             }
         }
         /// <summary>
@@ -314,7 +330,7 @@ namespace velnevo
             if (p.partner != null)
             {//与此人相关的是partner关系
                 // When p is the first person, every partner is unlinked and the whole relation is
-                // dropped. Otherwise only p's side is detached.
+                // dropped. Otherwise a two-person relation is dropped too, and p alone leaves a group.
                 if (p.partner.firstPerson == p)
                 {//此人是两人关系的第一个人
                     
@@ -330,6 +346,7 @@ namespace velnevo
                     if (p.partner.secondType)
                     {//如果是两人关系中的第二个人
                         p.partner.firstPerson.partner = null;
+                        nowFamily.relations.Remove(p.partner);
                     }
                     else
                     {//如果是一对多关系中的一员

@@ -480,9 +480,11 @@ namespace velnevo.mainForms
             {
                 #region 解除与兄弟姐妹的关系
                 // The first existing child's sibling group is trimmed and then given the new
-                // children list, so all siblings follow the children panel.
+                // children list, so all siblings follow the children panel. An only child has no
+                // group yet: the children become one.
                 if (p.children.getSecondPersons().Count > 0)
                 {
+                    if ((p.children.getSecondPersons()[0] as person).brothers == null) newGroup(childrens, "兄弟");
                     relasePersons((p.children.getSecondPersons()[0] as person).brothers, childrens);
                     rebultNewRelation((p.children.getSecondPersons()[0] as person).brothers, childrens);
                 }

@@ -270,9 +270,10 @@ namespace velnevo.mainForms
             p.job = this.cbJob.Text;
             p.introduce = this.tbIntro.Text;
             p.remarks = this.tbRemarks.Text;
-            // Each save with a photo shown appends a new photo entry and never replaces existing
-            // ones. The Bitmap is a copy taken from the picture box.
-            if (this.picPhotoShow.Image != null)
+            // Each save with a new photo shown appends a new photo entry and never replaces
+            // existing ones; the person's own first photo, shown for an edit, is not added again.
+            // The Bitmap is a copy taken from the picture box.
+            if (this.picPhotoShow.Image != null && this.picPhotoShow.Image != myFam.getFirstPhoto(p))
             {
                 photo ph = new photo();
                 ph.bmp = new Bitmap(this.picPhotoShow.Image);

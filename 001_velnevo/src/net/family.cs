@@ -425,11 +425,13 @@ namespace velnevo
         {
             try
             {
-                Stream s = new FileStream(path, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
-                IFormatter formatter = new BinaryFormatter();
-                formatter.Serialize(s, o);
-                s.Close();
-                s.Dispose();
+                using (Stream s = new FileStream(path, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
+                {
+                    IFormatter formatter = new BinaryFormatter();
+                    formatter.Serialize(s, o);
+                    s.Close();
+                    s.Dispose();
+                }
             }
             catch (Exception ex)
             {
@@ -449,16 +451,36 @@ namespace velnevo
         {
             try
             {
-                Stream s = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
-                IFormatter formatter = new BinaryFormatter();
-                object o = formatter.Deserialize(s);
-                s.Close();
-                s.Dispose();
-                return o;
+                using (Stream s = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+                {
+                    IFormatter formatter = new BinaryFormatter();
+                    // Only the types of a family file (new or old) and of the settings are rebuilt.
+                    formatter.Binder = new AllowedTypesBinder();
+                    object o = formatter.Deserialize(s);
+                    s.Close();
+                    s.Dispose();
+                    return o;
+                }
             }
             catch (Exception ex)
             {
                 throw ex;
+            }
+        }
+        private sealed class AllowedTypesBinder : SerializationBinder
+        {
+            private static readonly Type[] allowed = { typeof(family.family), typeof(family.person), typeof(family.relation),
+                typeof(family.group), typeof(family.photo), typeof(familyTree.FamilyTree), typeof(familyTree.person),
+                typeof(familyTree.date), typeof(set), typeof(mapSet), typeof(ArrayList), typeof(Guid), typeof(Bitmap),
+                typeof(Color), typeof(Size) };
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                // Types are matched by full type name alone; any other name throws.
+                foreach (Type t in allowed)
+                {
+                    if (t.FullName == typeName) return t;
+                }
+                throw new SerializationException("Type not allowed: " + typeName);
             }
         }
         internal static family.person getMapPerson(Point p, Size picS,Size BoxS)

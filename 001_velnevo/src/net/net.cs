@@ -120,28 +120,35 @@ namespace velnevo.net
                 System.Net.HttpWebRequest Myrq = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(URL);
                 System.Net.HttpWebResponse myrp = (System.Net.HttpWebResponse)Myrq.GetResponse();
                 long totalBytes = myrp.ContentLength;
+                // A length the server does not send (-1) shows no progress.
+                if (totalBytes < 0)
+                {
+                    prog = null;
+                }
                 if (prog != null)
                 {
                     prog.Maximum = (int)totalBytes;
                 }
-                System.IO.Stream st = myrp.GetResponseStream();
-                System.IO.Stream so = new System.IO.FileStream(filename, System.IO.FileMode.Create);
-                long totalDownloadedByte = 0;
-                byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
-                while (osize > 0)
+                using (System.IO.Stream st = myrp.GetResponseStream())
+                using (System.IO.Stream so = new System.IO.FileStream(filename, System.IO.FileMode.Create))
                 {
-                    totalDownloadedByte = osize + totalDownloadedByte;
-                    System.Windows.Forms.Application.DoEvents();
-                    so.Write(by, 0, osize);
-                    if (prog != null)
+                    long totalDownloadedByte = 0;
+                    byte[] by = new byte[1024];
+                    int osize = st.Read(by, 0, (int)by.Length);
+                    while (osize > 0)
                     {
-                        prog.Value = (int)totalDownloadedByte;
+                        totalDownloadedByte = osize + totalDownloadedByte;
+                        System.Windows.Forms.Application.DoEvents();
+                        so.Write(by, 0, osize);
+                        if (prog != null)
+                        {
+                            prog.Value = (int)totalDownloadedByte;
+                        }
+                        osize = st.Read(by, 0, (int)by.Length);
                     }
-                    osize = st.Read(by, 0, (int)by.Length);
+                    so.Close();
+                    st.Close();
                 }
-                so.Close();
-                st.Close();
             }
             catch (Exception)
             {
@@ -159,9 +166,13 @@ namespace velnevo.net
             try
             {
                 HttpWebRequest httpReq = (HttpWebRequest)WebRequest.Create(url);
-                Stream stream = httpReq.GetResponse().GetResponseStream();
-                Image image = new Bitmap(stream);
-                return (Bitmap)image;
+                using (WebResponse response = httpReq.GetResponse())
+                using (Stream stream = response.GetResponseStream())
+                using (Image image = new Bitmap(stream))
+                {
+                    // A copy, which needs no open stream once the response is closed.
+                    return new Bitmap(image);
+                }
             }
             catch
             {

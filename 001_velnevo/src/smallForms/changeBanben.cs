@@ -95,7 +95,7 @@ namespace velnevo.smallForms
                 foreach (person b in brothers) free = free && b.brothers == null;
                 if (free) newGroup(brothers, 1);
             }
-            myFam.saveFamily(path, fam);
+            if (!myFam.saveFamily(path, fam)) return;
             smallFrm.closeForm();
             myFam.loadFamily(path);
         }

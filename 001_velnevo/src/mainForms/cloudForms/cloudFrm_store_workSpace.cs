@@ -81,7 +81,7 @@ namespace velnevo.mainForms.cloudForms
             f.familyName = tbName.Text.Trim();
             f.writer = tbWriter.Text;
             f.location = tbAddress.Text;
-            myFam.saveFamily(path, f);
+            if (!myFam.saveFamily(path, f)) return;
             tbName.Text = tbWriter.Text = tbAddress.Text = "";
             myFam.loadFamily(infos.creatBook(f.familyName, File.GetLastWriteTime(path), path));
         }
