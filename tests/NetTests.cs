@@ -61,6 +61,21 @@ namespace tests
             Assert.Equal("0123456789", File.ReadAllText(target));
             Assert.Equal(10, bar.Maximum);
             Assert.Equal(10, bar.Value);
+
+            // A server that sends no length (chunked): the file comes without the bar's progress.
+            System.Net.HttpListener chunked = new System.Net.HttpListener();
+            chunked.Prefixes.Add("http://127.0.0.1:8766/");
+            chunked.Start();
+            chunked.BeginGetContext(r =>
+            {
+                System.Net.HttpListenerResponse response = chunked.EndGetContext(r).Response;
+                response.SendChunked = true;
+                response.OutputStream.Write(new byte[] { 65, 66 }, 0, 2);
+                response.Close();
+            }, null);
+            try { netDo.DownloadFile("http://127.0.0.1:8766/f", target, bar); }
+            finally { chunked.Close(); }
+            Assert.Equal("AB", File.ReadAllText(target));
         }
     }
 }

@@ -141,6 +141,10 @@ namespace tests
             pic.Image = Image.FromFile(photo);
             person withPhoto = Ui.add("张照", "女");
             Assert.Equal(new Size(4, 3), ((photo)Assert.Single(withPhoto.photos)).bmp.Size);
+            // Edited and saved with the photo that it shows: the photo is not added again.
+            infos.changePersonInfo(withPhoto);
+            Ui.click(infos.FrmWriteInfo, "btnSavePerson");
+            Assert.Single(withPhoto.photos);
 
             // A dead member: 已故 and the death date lie clear of the panel below them; the month and day are typed as one digit.
             Panel below = Ui.get<Panel>(infos.FrmWriteInfo, "pl录入信息");
@@ -231,6 +235,10 @@ namespace tests
             Ui.answer(() => Ui.click(infos.FrmShowMember, "btns删除此人"), DialogResult.Yes);
             Assert.DoesNotContain(daughter, myFam.nowFamily.getAllMembers().Cast<person>());
             Assert.Equal(new object[] { son }, myFam.getBrothers(son, true).ToArray());
+            // The second of a couple deleted: the couple's relation goes with her.
+            infos.showPerson(mother);
+            Ui.answer(() => Ui.click(infos.FrmShowMember, "btns删除此人"), DialogResult.Yes);
+            Assert.Empty(myFam.getPartner(father, false));
         }
 
         [Fact]
@@ -359,6 +367,13 @@ namespace tests
             Assert.False(cancelled);
             Assert.False(myFam.familyChange);
             Assert.Equal(5, myFam.openFamily(myFam.nowBook.path).getAllMembers().Count);
+            // A save that fails keeps the prompt's family open and changed.
+            myFam.nowBook.path = Path.Combine(Ui.temp(), "无此目录", "张.fam");
+            Ui.add("张四", "男");
+            Ui.answer(() => cancelled = myFam.tipSave(), DialogResult.Yes);
+            Assert.Equal("保存失败！", Ui.boxes.Last().Split(' ')[0]);
+            Assert.True(cancelled);
+            Assert.True(myFam.familyChange);
         }
 
         [Fact]

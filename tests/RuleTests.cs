@@ -50,6 +50,10 @@ namespace tests
             Assert.Equal("独生女", myFam.getNumber(child));
             Assert.Equal(2, myFam.nowFamily.relations.Count);
             Assert.Empty(myFam.nowFamily.groups);
+            // A second child for the only child: the two become siblings.
+            person second = Ui.add("张次", "男");
+            Ui.relate(husband, children: new[] { second });
+            Assert.Equal(new object[] { child, second }, myFam.getBrothers(second, true).ToArray());
         }
 
         [Fact]
@@ -159,13 +163,29 @@ namespace tests
         }
 
         [Fact]
-        public void loadFamily_refuses_another_extension_and_keeps_the_open_family()
+        public void loadFamily_refuses_another_extension_or_an_unreadable_file_and_keeps_the_open_family()
         {
             Ui.newFamily("张");
             family.family open = myFam.nowFamily;
-            Ui.answer(() => myFam.loadFamily(Path.Combine(Ui.temp(), "x.txt")));
+            velnevo.controls.book book = myFam.nowBook;
+            Ui.answer(() => myFam.loadFamily(infos.creatBook("x", DateTime.Now, Path.Combine(Ui.temp(), "x.txt"))));
             Assert.StartsWith("格式不正确", Ui.boxes.Single());
             Assert.Same(open, myFam.nowFamily);
+            Assert.Same(book, myFam.nowBook);
+            // A .fam that holds a type that no family file holds is not rebuilt.
+            string path = Path.Combine(Ui.temp(), "table.fam");
+            method.saveObject(path, new Hashtable());
+            Ui.answer(() => myFam.loadFamily(infos.creatBook("table", DateTime.Now, path)), f => Ui.click(ProgramTests.all(f).First(c => c.Text == "取消")));
+            Assert.Equal("打开失败", Ui.boxes.Single().Split(' ')[0]);
+            Assert.Same(open, myFam.nowFamily);
+            Assert.Same(book, myFam.nowBook);
+            // Another family put in its place: the fast lookups read its members.
+            family.family other = new family.family();
+            person one = FamilyModelTests.man("李");
+            other.addPerson(one);
+            myFam.familyChange = false;
+            myFam.changeFamily(other);
+            Assert.Same(one, myFam.getPersonByGuid(one.guid, null, true));
         }
 
         [Fact]
