@@ -4,6 +4,7 @@ using System.Collections;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
 
@@ -28,6 +29,8 @@ namespace tests
             ArrayList cities = again.getDats((addressDB.AddressEntry)first[0]);
             Assert.Equal("广州", Assert.Single(cities).ToString());
             Assert.Empty(again.getDats(null));
+            // A file that can't be written is not taken for saved.
+            Assert.Throws<DirectoryNotFoundException>(() => db.writeDb(Path.Combine(Ui.temp(), "无此目录", "address.db")));
         }
 
         [Fact]
@@ -108,6 +111,15 @@ namespace tests
             Color[,] cs = new Color[2, 3];
             Bitmap chart = fam.drawFamilyMap((familyTree.person)ft.alMembers[0], ft, new Size(76, 76), new Size(74, 43), 10, cs);
             Assert.Equal(new Size(152, 152), chart.Size);
+
+            // A file of another type is not rebuilt: opening it fails.
+            string other = Path.Combine(Ui.temp(), "table.fam");
+            using (FileStream fs = File.Create(other))
+            {
+                new BinaryFormatter().Serialize(fs, new Hashtable());
+            }
+            Ui.answer(() => fam.openFamilyTree(other));
+            Assert.Equal("打开失败", Ui.boxes.Single().Split(' ')[0]);
         }
 
         [Fact]

@@ -41,7 +41,7 @@ namespace addressDB
 		
 		public void loadDb(String path){
 			try{
-				System.IO.Stream stream = System.IO.File.Open(path,System.IO.FileMode.Open,System.IO.FileAccess.ReadWrite,System.IO.FileShare.ReadWrite);
+				using (System.IO.Stream stream = System.IO.File.Open(path,System.IO.FileMode.Open,System.IO.FileAccess.ReadWrite,System.IO.FileShare.ReadWrite)){
             		System.Runtime.Serialization.IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             		// Only ArrayList and AddressEntry may be rebuilt. Any other type name throws,
             		// the catch swallows it, and `all` keeps its previous contents.
@@ -49,6 +49,7 @@ namespace addressDB
             		all = (formatter.Deserialize(stream) as ArrayList);
             		stream.Close();
           		stream.Dispose();
+				}
 			}catch{
 				
 			}
@@ -57,13 +58,15 @@ namespace addressDB
 		public void writeDb(String path){
 			try{
 				// Create truncates an existing file before writing.
-				System.IO.Stream stream = System.IO.File.Open(path,System.IO.FileMode.Create,System.IO.FileAccess.ReadWrite,System.IO.FileShare.ReadWrite);
+				using (System.IO.Stream stream = System.IO.File.Open(path,System.IO.FileMode.Create,System.IO.FileAccess.ReadWrite,System.IO.FileShare.ReadWrite)){
             		System.Runtime.Serialization.IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             		formatter.Serialize(stream,all);
             		stream.Close();
           		stream.Dispose();
+				}
 			}catch{
-				
+				// A file that could not be written is the caller's to know.
+				throw;
 			}
 		}
 		

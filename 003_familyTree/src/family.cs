@@ -51,11 +51,13 @@ namespace familyTree
             try
             {
                 ft.lastTime = DateTime.Now;
-                Stream fs = new FileStream(path, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
-                IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                formatter.Serialize(fs, ft);
-                fs.Close();
-                fs.Dispose();
+                using (Stream fs = new FileStream(path, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
+                {
+                    IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    formatter.Serialize(fs, ft);
+                    fs.Close();
+                    fs.Dispose();
+                }
             }
             catch
             {
@@ -66,18 +68,36 @@ namespace familyTree
         {
             try
             {
-                Stream fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
-                IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                FamilyTree ft = formatter.Deserialize(fs) as FamilyTree;
-                familyTree = ft;
-                fs.Close();
-                fs.Dispose();
-                return ft;
+                using (Stream fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+                {
+                    IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    // Only the types of a family file are rebuilt; any other type name throws.
+                    formatter.Binder = new AllowedTypesBinder();
+                    FamilyTree ft = formatter.Deserialize(fs) as FamilyTree;
+                    familyTree = ft;
+                    fs.Close();
+                    fs.Dispose();
+                    return ft;
+                }
             }
             catch
             {
                 MessageBox.Show("打开失败");
                 return new FamilyTree();
+            }
+        }
+        private sealed class AllowedTypesBinder : SerializationBinder
+        {
+            private static readonly Type[] allowed = { typeof(FamilyTree), typeof(person), typeof(date),
+                typeof(ArrayList), typeof(Guid), typeof(Bitmap) };
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                // Types are matched by full type name alone; the assembly name is ignored.
+                foreach (Type t in allowed)
+                {
+                    if (t.FullName == typeName) return t;
+                }
+                throw new SerializationException("Type not allowed: " + typeName);
             }
         }
         public class FamilyForDraw
@@ -130,6 +150,9 @@ namespace familyTree
             g.DrawClosedCurve(Pens.Black, ps, 0.01F, System.Drawing.Drawing2D.FillMode.Winding);
             //画出人名
             drawStr(g, name, of.size, Y, maxSize, of.nameSize);
+            p.Dispose();
+            b.Dispose();
+            g.Dispose();
             of.bmp = bmp;
         }
         private void drawStr(Graphics g, string s, Size sz, int h, float maxSize, Size nsz)
@@ -140,6 +163,7 @@ namespace familyTree
             {
                 g.DrawString(ss[i], font, Brushes.Black, getPoint(sz, nsz, ss[i], ss.Length, i, font, h));
             }
+            font.Dispose();
     }
         private PointF getPoint(Size sz, Size nsz,string p,int length,int i,Font f,int h)
         {
@@ -155,7 +179,7 @@ namespace familyTree
         }
         private Font getFont(string[] ss,Size nsz,float maxSize)
         {
-            maxSize = nsz.Width / 4;
+            maxSize = Math.Min(maxSize, nsz.Width / 4);
             int length = ss.Length;
             if (ss.Length < 2)
                 length = 2;
@@ -183,7 +207,7 @@ namespace familyTree
             Bitmap bmp = new Bitmap(w,h);
             Graphics g = Graphics.FromImage(bmp);
             drawBigMap(ffd, g);
-
+            g.Dispose();
             return bmp;
         }
         //画出整个大图
@@ -192,7 +216,7 @@ namespace familyTree
             g.DrawImage(f.bmp, f.location);
             if((f.bottom))
             {
-                g.DrawLine(new Pen(Brushes.Black,3),f.lines[0],f.lines[1]);
+                using (Pen p = new Pen(Brushes.Black,3)) g.DrawLine(p,f.lines[0],f.lines[1]);
             }
             foreach (FamilyForDraw c in f.childForDraw)
             {
@@ -328,7 +352,8 @@ namespace familyTree
                 }
                 if (l.L > r.L)
                 {
-                    upBodySize[i]=new bodySize(l.num,r.L,l.R);
+                    //右边取上面刚刚可能加宽的值
+                    upBodySize[i]=new bodySize(l.num,r.L,((bodySize)upBodySize[i]).R);
                 }
             }
             //判断如果多出来的部分得处理

@@ -9,7 +9,7 @@ using NPOI.SS.UserModel;
 
 namespace System.Data.OleDb
 {
-    public class OleDbConnection
+    public class OleDbConnection : IDisposable
     {
         internal string dataSource;
         internal bool header = true;
@@ -36,6 +36,11 @@ namespace System.Data.OleDb
         public void Close()
         {
             book = null;
+        }
+
+        public void Dispose()
+        {
+            Close();
         }
     }
 

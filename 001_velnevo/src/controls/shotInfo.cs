@@ -48,6 +48,8 @@ namespace velnevo.controls
         public void setPerson(family.person p)
         {
             per = p;
+            // The previous person's sex picture goes, whatever is shown now.
+            pictureBox1.BackgroundImage = null;
             if (p != null)
             {
                 pictureBox1.Image=myFam.getFirstPhoto(p);
@@ -62,6 +64,8 @@ namespace velnevo.controls
                     Graphics g = Graphics.FromImage(b);
                     Brush bh = new SolidBrush(Color.FromArgb(160, infos.set.MaskColor));
                     g.FillRectangle(bh, 0, 0, width, heigh);
+                    bh.Dispose();
+                    g.Dispose();
                     pictureBox1.Image = b;
                     if (p.sex == (int)velnevo.set.sex.男)
                     {

@@ -565,7 +565,9 @@ namespace velnevo.mainForms
 
         private void showFpl(FlowLayoutPanel fpl, ArrayList al)
         {
-            // Cleared first so buttons from the previously shown person do not pile up.
+            // Cleared first so buttons from the previously shown person do not pile up; they are
+            // disposed, being made anew for each person.
+            foreach (Control c in new ArrayList(fpl.Controls)) c.Dispose();
             fpl.Controls.Clear();
             // Each item is cast to person, so the list must hold only person objects.
             foreach (person p in al)

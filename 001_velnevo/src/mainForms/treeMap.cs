@@ -181,13 +181,13 @@ namespace velnevo.mainForms {
                 return;
             }
             try {
-                // The full-screen window gets its own copy of the bitmap. Any failure opening it
-                // is ignored.
+                // The full-screen window gets its own copy of the bitmap. A failure opening it is
+                // told.
                 map.bigMap fs = new map.bigMap(perName, new Bitmap(pic图谱.BackgroundImage));
                 fs.Show();
-                fs.Location = new Point(0, 0);
+                fs.Location = SystemInformation.WorkingArea.Location;
                 fs.btn图谱百分百_Click(null,null);
-            }catch(Exception){}
+            }catch(Exception){ MessageBox.Show("全屏显示失败!"); }
         }
 
         //切分图谱

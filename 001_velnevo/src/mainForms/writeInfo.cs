@@ -371,11 +371,14 @@ namespace velnevo.mainForms
 
         private void btn选择照片_Click(object sender, EventArgs e)
         {
-            OpenFileDialog fd = new OpenFileDialog();
-            if (fd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (OpenFileDialog fd = new OpenFileDialog())
             {
-                this.picPhotoShow.Image = new Bitmap(fd.FileName);
-                this.picPhotoShow.BackgroundImage = null;
+                if (fd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    // A copy, so that the file is not kept open.
+                    using (Bitmap file = new Bitmap(fd.FileName)) this.picPhotoShow.Image = new Bitmap(file);
+                    this.picPhotoShow.BackgroundImage = null;
+                }
             }
         }
 

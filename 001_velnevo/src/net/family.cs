@@ -134,6 +134,10 @@ namespace velnevo
             g.FillClosedCurve(bsh, pss, System.Drawing.Drawing2D.FillMode.Winding, 0.01f);
             g.DrawClosedCurve(Pens.Black, pss, 0.01f, System.Drawing.Drawing2D.FillMode.Winding);
             drawStr(g, name, of.size, fontHg, maxsize, of.nameSize);
+            p.Dispose();
+            bsh.Dispose();
+            g.Dispose();
+            of.bmp.Dispose();
             of.bmp = sourcPic;
         }
         private void drawStr(Graphics g, string s, Size sz, int h, float maxSize, Size nsz)
@@ -145,6 +149,7 @@ namespace velnevo
             {
                 g.DrawString(ss[i], f, Brushes.Black, getPoint(sz, nsz, ss[i], ss.Length, i, f, h));
             }
+            f.Dispose();
         }
         private PointF getPoint(Size sz, Size nsz, string p, int length, int i, Font f, int h)
         {
@@ -190,13 +195,14 @@ namespace velnevo
             if(myFam.mapPerson == null)myFam.mapPerson = new ArrayList();
             myFam.mapPerson.Clear();	
             drawBigMap(of, g);
+            g.Dispose();
             return bmp;
         }
         private void drawBigMap(FamilyForDraw f, Graphics g)
         {
             g.DrawImage(f.bmp, f.location);
             if (f.bottom)
-                g.DrawLine(new Pen(Brushes.Black, 3), f.lines[0], f.lines[1]);
+                using (Pen p = new Pen(Brushes.Black, 3)) g.DrawLine(p, f.lines[0], f.lines[1]);
             treeMapPerson m = new treeMapPerson();
             m.person = f.mainPer;
             m.setSize(f.location, f.size, f.nameSize);
@@ -317,7 +323,8 @@ namespace velnevo
                 }
                 if (bs1.L > bs2.L)
                 {
-                    upBodySize[i] = new bodySize(bs1.num, bs2.L, bs1.R);
+                    // The right edge as the line above may just have widened it.
+                    upBodySize[i] = new bodySize(bs1.num, bs2.L, ((bodySize)upBodySize[i]).R);
                 }
             }
             if (nowBodySize.Count > upBodySize.Count)
@@ -520,8 +527,9 @@ namespace velnevo
 			Bitmap bmp = new Bitmap(s.Width, s.Height);
             Graphics g = Graphics.FromImage(bmp);
             g.DrawImage(@set.bgMap, 0, 0, s.Width, s.Height);
-			g.DrawRectangle(new Pen(Color.FromArgb(70,70,70)),0,0,s.Width-1,s.Height-1);
-			g.DrawRectangle(new Pen(Color.FromArgb(120,20,20,20)),1,1,s.Width-3,s.Height-3);
+			using (Pen p = new Pen(Color.FromArgb(70,70,70))) g.DrawRectangle(p,0,0,s.Width-1,s.Height-1);
+			using (Pen p = new Pen(Color.FromArgb(120,20,20,20))) g.DrawRectangle(p,1,1,s.Width-3,s.Height-3);
+            g.Dispose();
             return bmp;
         }
 		public static addressDB.dbReader dbreader

@@ -130,6 +130,7 @@ namespace velnevo.smallForms
                     StreamWriter sw = new StreamWriter(path + "/家谱简介.txt", false, System.Text.Encoding.GetEncoding("gb2312"));
                     sw.Write(tf);
                     sw.Flush();
+                    sw.Close();
 
                     saveFolders(f, path);
                 }
@@ -143,6 +144,7 @@ namespace velnevo.smallForms
                     StreamWriter sw = new StreamWriter(textBox1.Text + "/" + name + "家谱.txt", false, System.Text.Encoding.GetEncoding("gb2312"));
                     sw.Write(tt);
                     sw.Flush();
+                    sw.Close();
                 }
                 else if (rdXLS.Checked)//excel
                 {
@@ -339,7 +341,10 @@ namespace velnevo.smallForms
                 }
             }
             catch
-            { }
+            {
+                // A person who can't be written stops the export, which then says so.
+                throw;
+            }
         }
 
         private void addToFamily(family.family ft, family.person p)
@@ -636,15 +641,16 @@ namespace velnevo.smallForms
 
                 Microsoft.Office.Interop.Excel.Worksheet xlWorkSheet = xlWorkBook.Worksheets[1] as Microsoft.Office.Interop.Excel.Worksheet;
                 string connectionString_Excel = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filePath + ";Extended Properties='Excel 8.0;HDR=Yes;IMEX=1'";
-                OleDbConnection connection = new OleDbConnection(connectionString_Excel);
-
-                connection.Open();
-                string sqlStatement = "SELECT * FROM  [" + xlWorkSheet.Name + "$]";
-                OleDbDataAdapter adapter = new OleDbDataAdapter(sqlStatement, connection);
-                DataSet ds = new DataSet();
-                adapter.Fill(ds, xlWorkSheet.Name);
-                connection.Close();
-                return ds;
+                using (OleDbConnection connection = new OleDbConnection(connectionString_Excel))
+                {
+                    connection.Open();
+                    string sqlStatement = "SELECT * FROM  [" + xlWorkSheet.Name + "$]";
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(sqlStatement, connection);
+                    DataSet ds = new DataSet();
+                    adapter.Fill(ds, xlWorkSheet.Name);
+                    connection.Close();
+                    return ds;
+                }
             }
             catch (Exception e)
             {

@@ -25,7 +25,7 @@ namespace velnevo.mainForms.map
             // The form has no border and fills the working area, which leaves the taskbar
             // uncovered.
             this.Size = SystemInformation.WorkingArea.Size;
-            this.Location = new Point(0,0);
+            this.Location = SystemInformation.WorkingArea.Location;
         }
 
         private void uiButtonClose_click()
