@@ -51,7 +51,7 @@ namespace tests
             Ui.get<CheckBox>(d, "ckb全部").Checked = true;
             export(d, dir, "radFAM");
             Assert.Equal(4, ((family.family)method.openObject(Path.Combine(dir, "张氏家谱.fam"))).getAllMembers().Count);
-            export(d, dir, "rd");
+            export(d, dir, "rdFolder");
             Assert.Contains("全谱收录：4人", File.ReadAllText(Path.Combine(dir, "张氏家谱", "家谱简介.txt"), Encoding.GetEncoding("gb2312")));
             Assert.Contains("性别：女", File.ReadAllText(Path.Combine(dir, "张氏家谱", "张父", "张父的儿女们", "张二", "张二的简介.txt"), Encoding.GetEncoding("gb2312")));
             Assert.True(File.Exists(Path.Combine(dir, "张氏家谱", "张父", "张父的夫人", "王母", "王母的简介.txt")));

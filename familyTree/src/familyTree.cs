@@ -243,7 +243,7 @@ namespace familyTree
         public string getNumber(person p)
         {
             int number =1;
-            int sex = 1;
+            int sexRank = 1;
             string s = " 按性别排第";
             if (p.sex == "男")
                 s = " 兄弟中第";
@@ -259,16 +259,16 @@ namespace familyTree
                 //排到自己为止
                 if (id == p.id)
                     break;
-                // number counts all earlier siblings and sex counts only same-sex ones. Example:
+                // number counts all earlier siblings and sexRank counts only same-sex ones. Example:
                 // brothers [A男, B女, p男] gives "第3 兄弟中第2".
                 number++;
                 person pe = getPersonById(id);
                 if (pe.sex == p.sex)
                 {
-                    sex++;
+                    sexRank++;
                 }
             } 
-            return "第" + number +s  + sex;
+            return "第" + number +s  + sexRank;
         }
         /// <summary>
         /// 根据年份得出生肖

@@ -91,18 +91,18 @@ namespace velnevo.controls
         /// 显示人的排行
         /// </summary>
         /// <param name="all">总排行</param>
-        /// <param name="sex"> 该性别的</param>
+        /// <param name="sexRank"> 该性别的</param>
         /// <param name="man">true 男，false女</param>
-        public void showPaihang(int all, int sex,bool man)
+        public void showPaihang(int all, int sexRank,bool man)
         {
             string sexMan = "姊妹";
             if (man)
             {
                 sexMan = "兄弟";
             }
-            // sex is the rank among same-sex siblings: showPaihang(3, 2, true) gives "兄弟中排行:第2
+            // sexRank is the rank among same-sex siblings: showPaihang(3, 2, true) gives "兄弟中排行:第2
             // 总排行: 第3".
-            this.lblPaihang.Text = sexMan + "中排行:第" + sex + " 总排行: 第" + all;
+            this.lblPaihang.Text = sexMan + "中排行:第" + sexRank + " 总排行: 第" + all;
         }
     }
 }

@@ -49,8 +49,8 @@ namespace velnevo.mainForms {
 
         #region 窗体ui接口
         public person drawStartPerson {
-            set { q = value; }
-            get { return q; }
+            set { startPerson = value; }
+            get { return startPerson; }
         }
         #endregion
 
@@ -73,7 +73,7 @@ namespace velnevo.mainForms {
         }
         //画从某个人算起的系谱图
         internal void makeTreeMap(person p) {
-            q = p;
+            startPerson = p;
             if (p == null) {
                 pic图谱.BackgroundImage = null;
                 // With no chart, the empty box is placed at the panel's far corner, out of the
@@ -104,7 +104,7 @@ namespace velnevo.mainForms {
         /// grabbed spot stays under the pointer. For example, a press at (10,10) then a move to
         /// (15,12) shifts the box by (5,2).
         /// </summary>
-        private void pictureBox2_MouseMove(object sender, MouseEventArgs e) {
+        private void pic图谱_MouseMove(object sender, MouseEventArgs e) {
             if (e.Button == MouseButtons.Left) {  //移动图片
                 int x = e.X - movePic.X;
                 int y = e.Y - movePic.Y;
@@ -115,7 +115,7 @@ namespace velnevo.mainForms {
             picMousePoint = new Point(e.X, e.Y);
         }
         
-        private void pictureBox2_MouseDown(object sender, MouseEventArgs e) {
+        private void pic图谱_MouseDown(object sender, MouseEventArgs e) {
             if (e.Button == MouseButtons.Left) {
                 movePic = e.Location;
             }
@@ -289,8 +289,8 @@ namespace velnevo.mainForms {
             this.pic图谱.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pic图谱.TabIndex = 0;
             this.pic图谱.TabStop = false;
-            this.pic图谱.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseDown);
-            this.pic图谱.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseMove);
+            this.pic图谱.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic图谱_MouseDown);
+            this.pic图谱.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pic图谱_MouseMove);
             // 
             // contextMenuStrip1
             // 
@@ -334,7 +334,7 @@ namespace velnevo.mainForms {
             this.从此人生成系谱图ToolStripMenuItem.Name = "从此人生成系谱图ToolStripMenuItem";
             this.从此人生成系谱图ToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
             this.从此人生成系谱图ToolStripMenuItem.Text = "从此人生成系谱图";
-            this.从此人生成系谱图ToolStripMenuItem.Click += new System.EventHandler(this.从人生生成系谱图ToolStripMenuItem_Click);
+            this.从此人生成系谱图ToolStripMenuItem.Click += new System.EventHandler(this.从此人生成系谱图ToolStripMenuItem_Click);
             // 
             // 从此人父亲生成系谱图ToolStripMenuItem
             // 
@@ -539,7 +539,7 @@ namespace velnevo.mainForms {
             }
         }
 
-        private void 从人生生成系谱图ToolStripMenuItem_Click(object sender, EventArgs e) {
+        private void 从此人生成系谱图ToolStripMenuItem_Click(object sender, EventArgs e) {
             if (menuPerson != null) {
                 makeTreeMap(menuPerson);
                 infos.nowShow = showWin.系谱图;
@@ -548,19 +548,19 @@ namespace velnevo.mainForms {
 
         private void 从此人父亲生成系谱图ToolStripMenuItem_Click(object sender, EventArgs e) {
             if (menuPerson != null) {
-                person q = myFam.getFather(menuPerson, true);
+                person father = myFam.getFather(menuPerson, true);
                 // With no father found, the chart is left as it was, but the view still switches
                 // to the chart.
-                if (q != null) {
-                    makeTreeMap(q);
+                if (father != null) {
+                    makeTreeMap(father);
                 }
                 infos.nowShow = showWin.系谱图;
             }
         }
 
         public Point picMousePoint = new Point(); //鼠标当前位置
-        private Point movePic = new Point(0, 0); //拖动pictureBox2的起始点
-        private person q; //开始人画图指针
+        private Point movePic = new Point(0, 0); //拖动pic图谱的起始点
+        private person startPerson; //开始人画图指针
         private person mapSelectedPerson;
         private person menuPerson;
 

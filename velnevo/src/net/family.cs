@@ -510,7 +510,7 @@ namespace velnevo
     }
     static class infos
     {
-        internal static @set @set = new @set();
+        internal static set set = new set();
 		
 		internal static mainForms.index FrmIndex = new mainForms.index();
 		internal static mainForms.writeInfo FrmWriteInfo = new mainForms.writeInfo();
@@ -526,7 +526,7 @@ namespace velnevo
         {
 			Bitmap bmp = new Bitmap(s.Width, s.Height);
             Graphics g = Graphics.FromImage(bmp);
-            g.DrawImage(@set.bgMap, 0, 0, s.Width, s.Height);
+            g.DrawImage(set.bgMap, 0, 0, s.Width, s.Height);
 			using (Pen p = new Pen(Color.FromArgb(70,70,70))) g.DrawRectangle(p,0,0,s.Width-1,s.Height-1);
 			using (Pen p = new Pen(Color.FromArgb(120,20,20,20))) g.DrawRectangle(p,1,1,s.Width-3,s.Height-3);
             g.Dispose();
@@ -536,19 +536,19 @@ namespace velnevo
         {
             get
             {
-				return 住處;
+				return addressReader;
             }
-            set { 住處 = value; }
+            set { addressReader = value; }
         }
-        private static addressDB.dbReader 住處;
-        private static string 數據路徑;
+        private static addressDB.dbReader addressReader;
+        private static string workspace;
         public static string workSpace
         {
             get
             {
-                return 數據路徑;
+                return workspace;
             }
-            set { 數據路徑 = value; }
+            set { workspace = value; }
         }
         private static string editperuseto = "";
         public static string editPersonUseTo
@@ -563,11 +563,11 @@ namespace velnevo
                 FrmWriteInfo.lblShowUse.Text = "此成员用于'"+nowConPersonName+"'的 " + value;
             }
         }
-        private static string noname;
+        private static string conPersonName;
         public static string nowConPersonName
         {
-            get { return noname; }
-            set { noname = value; }
+            get { return conPersonName; }
+            set { conPersonName = value; }
         }
         private static family.person nEP;
         public static family.person nowEditPerson

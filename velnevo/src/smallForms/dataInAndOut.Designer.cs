@@ -31,7 +31,7 @@ namespace velnevo.smallForms
             this.label1 = new System.Windows.Forms.Label();
             this.btn导出 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
-            this.rd = new System.Windows.Forms.RadioButton();
+            this.rdFolder = new System.Windows.Forms.RadioButton();
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.btnDataIn = new System.Windows.Forms.Button();
             this.btnDataOut = new System.Windows.Forms.Button();
@@ -79,7 +79,7 @@ namespace velnevo.smallForms
             this.panel2.Controls.Add(this.label1);
             this.panel2.Controls.Add(this.btn导出);
             this.panel2.Controls.Add(this.button2);
-            this.panel2.Controls.Add(this.rd);
+            this.panel2.Controls.Add(this.rdFolder);
             this.panel2.Controls.Add(this.textBox1);
             this.panel2.Location = new System.Drawing.Point(3, 60);
             this.panel2.Name = "panel2";
@@ -205,17 +205,17 @@ namespace velnevo.smallForms
             this.button2.TabIndex = 15;
             this.button2.Text = "打开";
             this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button1_Click);
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
-            // rd
+            // rdFolder
             // 
-            this.rd.AutoSize = true;
-            this.rd.Location = new System.Drawing.Point(27, 132);
-            this.rd.Name = "rd";
-            this.rd.Size = new System.Drawing.Size(83, 16);
-            this.rd.TabIndex = 19;
-            this.rd.Text = "套叠文件夹";
-            this.rd.UseVisualStyleBackColor = true;
+            this.rdFolder.AutoSize = true;
+            this.rdFolder.Location = new System.Drawing.Point(27, 132);
+            this.rdFolder.Name = "rdFolder";
+            this.rdFolder.Size = new System.Drawing.Size(83, 16);
+            this.rdFolder.TabIndex = 19;
+            this.rdFolder.Text = "套叠文件夹";
+            this.rdFolder.UseVisualStyleBackColor = true;
             // 
             // textBox1
             // 
@@ -413,7 +413,7 @@ namespace velnevo.smallForms
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btn导出;
         private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.RadioButton rd;
+        private System.Windows.Forms.RadioButton rdFolder;
         private System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.ProgressBar progressBar1;

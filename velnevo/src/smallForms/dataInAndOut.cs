@@ -65,7 +65,7 @@ namespace velnevo.smallForms
 
         public smallForm sf;
 
-        private void button1_Click(object sender, EventArgs e)
+        private void button2_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog fbd = new FolderBrowserDialog();
 
@@ -119,7 +119,7 @@ namespace velnevo.smallForms
                 {
                     method.saveObject(textBox1.Text + "/" + name + ".fam", f);
                 }
-                else if (rd.Checked)//tao die folder
+                else if (rdFolder.Checked)//tao die folder
                 {
                     family.family ft = myFam.nowFamily;
                     string tf = ft.familyName + "氏家谱：\r\n整理人：" + ft.writer + "\r\n最初整理时间：" + ft.startTime.ToString() + "\r\n最后修改时间："

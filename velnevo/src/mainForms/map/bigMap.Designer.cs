@@ -160,8 +160,8 @@ namespace velnevo.mainForms.map
             this.pic图谱.TabIndex = 0;
             this.pic图谱.TabStop = false;
             this.pic图谱.Tag = "big";
-            this.pic图谱.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseDown);
-            this.pic图谱.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseMove);
+            this.pic图谱.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic图谱_MouseDown);
+            this.pic图谱.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pic图谱_MouseMove);
             // 
             // contextMenuStrip1
             // 
@@ -205,7 +205,7 @@ namespace velnevo.mainForms.map
             this.从此人生成系谱图ToolStripMenuItem.Name = "从此人生成系谱图ToolStripMenuItem";
             this.从此人生成系谱图ToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
             this.从此人生成系谱图ToolStripMenuItem.Text = "从此人生成系谱图";
-            this.从此人生成系谱图ToolStripMenuItem.Click += new System.EventHandler(this.从人生生成系谱图ToolStripMenuItem_Click);
+            this.从此人生成系谱图ToolStripMenuItem.Click += new System.EventHandler(this.从此人生成系谱图ToolStripMenuItem_Click);
             // 
             // 从此人父亲生成系谱图ToolStripMenuItem
             // 

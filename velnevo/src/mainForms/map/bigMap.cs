@@ -34,7 +34,7 @@ namespace velnevo.mainForms.map
         }
 
         private Point movePic = new Point(0, 0);
-        private void pictureBox2_MouseMove(object sender, MouseEventArgs e)
+        private void pic图谱_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -50,7 +50,7 @@ namespace velnevo.mainForms.map
             picMousePoint = new Point(e.X, e.Y);
         }
 
-        private void pictureBox2_MouseDown(object sender, MouseEventArgs e)
+        private void pic图谱_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -58,14 +58,14 @@ namespace velnevo.mainForms.map
             }
         }
 
-        Point t = new Point();
+        Point mousePoint = new Point();
         /// <summary>
         /// 图上当前的鼠标位置，在其他事件中使用
         /// </summary>
         public Point picMousePoint
         {
-            get { return t; }
-            set { t = value; }
+            get { return mousePoint; }
+            set { mousePoint = value; }
         }
 
         #region 大图右键菜单
@@ -136,7 +136,7 @@ namespace velnevo.mainForms.map
         }
 
         //右键菜单--从人生成系谱图
-        private void 从人生生成系谱图ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 从此人生成系谱图ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (menuPerson != null)
             {
