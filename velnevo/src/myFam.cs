@@ -471,7 +471,7 @@ namespace velnevo
             ArrayList al = getBrothers(p, true);
             // Only a missing sibling group counts as an only child. Sex 0 gives 独生女 and any other
             // value gives 独生子.
-            if (al.Count == 0 && p.sex == 0)
+            if (al.Count == 0 && p.sex == (int)set.sex.女)
             {
                 return "独生女";
             }
@@ -486,11 +486,11 @@ namespace velnevo
                 string str1 = " 按性别排第";
                 // Sex 1 reads as brothers and 0 as sisters; any other value keeps the generic
                 // wording.
-                if (p.sex == 1)
+                if (p.sex == (int)set.sex.男)
                 {
                     str1 = " 兄弟中第";
                 }
-                else if (p.sex == 0)
+                else if (p.sex == (int)set.sex.女)
                 {
                     str1 = " 姐妹中第";
                 }
@@ -621,7 +621,7 @@ namespace velnevo
             // The stored parent is the first person of the parent relation, who may be either
             // parent. When that person is not male, the father is taken as their first partner;
             // getMather mirrors this with sex 0.
-            if (p1.sex == 1)
+            if (p1.sex == (int)set.sex.男)
             {
                 return p1;
             }
@@ -640,7 +640,7 @@ namespace velnevo
             {
                 return null;
             }
-            if (p1.sex == 0)
+            if (p1.sex == (int)set.sex.女)
             {
                 return p1;
             }

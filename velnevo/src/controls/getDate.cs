@@ -67,9 +67,9 @@ namespace velnevo.controls
                 clear();
                 return;
             }
-            nudYear.Value = Math.Max(0, Math.Min(9999, d.year));
-            nudMonth.Value = Math.Max(0, Math.Min(12, d.month));
-            nudDay.Value = Math.Max(0, Math.Min(31, d.day));
+            nudYear.Value = Math.Max(0, Math.Min(nudYear.Maximum, d.year));
+            nudMonth.Value = Math.Max(0, Math.Min(nudMonth.Maximum, d.month));
+            nudDay.Value = Math.Max(0, Math.Min(nudDay.Maximum, d.day));
             rbGong.Checked = d.nongOrGong;
             rbNong.Checked = !d.nongOrGong;
         }

@@ -825,13 +825,13 @@ namespace velnevo.mainForms
                     brother++;
                     pa = 1;
                     bool son = true;
-                    if ((con as velnevo.controls.shotInfo).per.sex == 0)
+                    if ((con as velnevo.controls.shotInfo).per.sex == (int)set.sex.女)
                     {
                         daugPa++;
                         pa = daugPa;
                         son = false;
                     }
-                    else if ((con as velnevo.controls.shotInfo).per.sex == 1)
+                    else if ((con as velnevo.controls.shotInfo).per.sex == (int)set.sex.男)
                     {
                         sonPa++;
                         pa = sonPa;

@@ -535,7 +535,7 @@ namespace velnevo.mainForms
                 // Without photos, sex 1 gets the man image and any other value the woman image.
                 if (p.photos.Count == 0)
                 {
-                    if (p.sex == 1)
+                    if (p.sex == (int)set.sex.男)
                     {
                         pic展示照片.Image = Properties.Resources.man;
                     }
@@ -602,11 +602,11 @@ namespace velnevo.mainForms
             btn.Click += btnRelation_Click;
             // These colours match the designer's father and mother buttons; any sex other than 1
             // or 0 keeps the default colour.
-            if (pr.sex == 1) // 类型：男
+            if (pr.sex == (int)set.sex.男)
             {
                 btn.BackColor = Color.FromArgb(192, 255, 255);
             }
-            else if (pr.sex == 0) //类型：女
+            else if (pr.sex == (int)set.sex.女)
             {
                 btn.BackColor = Color.FromArgb(255, 192, 192);
             }

@@ -152,11 +152,11 @@ namespace velnevo.mainForms {
             int val = pic图谱.Size.Width * 100 / pic图谱.BackgroundImage.Size.Width;
             // Setting TrackBar.Value outside Minimum..Maximum (10..200) throws, so the fitted
             // scale is clamped. The label above still shows the unclamped value.
-            if (val < 10) {
-                trackBar1.Value = 10;
+            if (val < trackBar1.Minimum) {
+                trackBar1.Value = trackBar1.Minimum;
             }
-            else if (val > 200) {
-                trackBar1.Value = 200;
+            else if (val > trackBar1.Maximum) {
+                trackBar1.Value = trackBar1.Maximum;
             }
             else {
                 trackBar1.Value = val;

@@ -250,15 +250,15 @@ namespace velnevo.mainForms
             // value is kept.
             if (this.rbSexMan.Checked)
             {
-                p.sex = 1;
+                p.sex = (int)set.sex.男;
             }
             else if (this.rbSexWoman.Checked)
             {
-                p.sex = 0;
+                p.sex = (int)set.sex.女;
             }
             else if (this.rbSexUnknow.Checked)
             {
-                p.sex = 2;
+                p.sex = (int)set.sex.未知;
             }
             p.birthDay = this.getDate1.Date;
             p.live = this.rdbLive.Checked;
@@ -326,11 +326,11 @@ namespace velnevo.mainForms
                 this.tbName.Text = p.name;
             }
 
-            if (p.sex == 1)
+            if (p.sex == (int)set.sex.男)
             {
                 this.rbSexMan.Checked = true;
             }
-            else if (p.sex == 0)
+            else if (p.sex == (int)set.sex.女)
             {
                 this.rbSexWoman.Checked = true;
             }
@@ -348,7 +348,7 @@ namespace velnevo.mainForms
             this.picPhotoShow.Image = myFam.getFirstPhoto(p);
             if (this.picPhotoShow.Image == null)
             {
-                if (p.sex == 1)
+                if (p.sex == (int)set.sex.男)
                 {
                     this.picPhotoShow.BackgroundImage = Resources.man;
                 }

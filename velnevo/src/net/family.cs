@@ -396,11 +396,11 @@ namespace velnevo
         {
             if (!p.live)
             {
-                if (p.sex == 1)
+                if (p.sex == (int)set.sex.男)
                 {
                     f.c = cs[0,0];
                 }
-                else if (p.sex == 0)
+                else if (p.sex == (int)set.sex.女)
                 {
                     f.c = cs[0,1];
                 }
@@ -411,11 +411,11 @@ namespace velnevo
             }
             else
             {
-                if (p.sex == 1)
+                if (p.sex == (int)set.sex.男)
                 {
                     f.c = cs[1,0];
                 }
-                else if (p.sex == 0)
+                else if (p.sex == (int)set.sex.女)
                 {
                     f.c = cs[1,1];
                 }

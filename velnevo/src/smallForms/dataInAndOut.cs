@@ -317,11 +317,11 @@ namespace velnevo.smallForms
                 {
                     string addWord = "的配偶";
 
-                    if (nowPe.sex == 1)
+                    if (nowPe.sex == (int)set.sex.男)
                     {
                         addWord = "的夫人";
                     }
-                    else if (nowPe.sex == 0)
+                    else if (nowPe.sex == (int)set.sex.女)
                     {
                         addWord = "的夫君";
                     }
@@ -568,7 +568,7 @@ namespace velnevo.smallForms
                 if (getInfo("配偶", dr) != "")
                 {
                     string sex = "男";
-                    if (p.sex == 1)
+                    if (p.sex == (int)set.sex.男)
                     {
                         sex = "女";
                     }
