@@ -9,10 +9,9 @@ namespace familyTree {
         private bool nongOrGongValue;
 
         public date() {
-            int initial;
-            this.year = initial = 0;
-            this.month = initial;
-            this.day = initial;
+            this.year = 0;
+            this.month = 0;
+            this.day = 0;
         }
 
         public date(string Year, string Month, string Day, bool gongOrnong) {
@@ -93,25 +92,14 @@ namespace familyTree {
         }
 
         public override string ToString() {
-            string[] parts = new string[6];
-            parts[0] = this.getToString(this.year);
-            parts[1] = "年";
-            parts[2] = this.getToString(this.month);
-            parts[3] = "月";
-            parts[4] = this.getToString(this.day);
-            parts[5] = "日";
-            return string.Concat(parts);
+            return this.getToString(this.year) + "年" + this.getToString(this.month) + "月" + this.getToString(this.day) + "日";
         }
 
         private string getToString(int x) {
-            string result = string.Empty;
-            bool unknown = !(x > 0);
-            if (unknown) {
-                result = "某";
-            } else {
-                result = x.ToString();
+            if (x <= 0) {
+                return "某";
             }
-            return result;
+            return x.ToString();
         }
 
         private int getInt(string s) {

@@ -234,15 +234,12 @@ namespace velnevo
             // matching nowFamily.
             ht_member = new Hashtable();
             ht_member.Clear();
-            family.person p;
-            foreach (family.person p1 in nowFamily.familyMembers)
+            foreach (family.person p in nowFamily.familyMembers)
             {
-                p = p1;
                 ht_member.Add(p.guid,p);
             }
-            foreach (family.person p1 in nowFamily.otherMembers)
+            foreach (family.person p in nowFamily.otherMembers)
             {
-                p = p1;
                 ht_member.Add(p.guid, p);
             }
         }

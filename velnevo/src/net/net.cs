@@ -134,7 +134,7 @@ namespace velnevo.net
                 {
                     long totalDownloadedByte = 0;
                     byte[] by = new byte[1024];
-                    int osize = st.Read(by, 0, (int)by.Length);
+                    int osize = st.Read(by, 0, by.Length);
                     while (osize > 0)
                     {
                         totalDownloadedByte = osize + totalDownloadedByte;
@@ -144,7 +144,7 @@ namespace velnevo.net
                         {
                             prog.Value = (int)totalDownloadedByte;
                         }
-                        osize = st.Read(by, 0, (int)by.Length);
+                        osize = st.Read(by, 0, by.Length);
                     }
                     so.Close();
                     st.Close();
