@@ -13,7 +13,7 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// The program's jobs, each through the forms that infos builds and the main window joins.
+    /// What the program does, each through the forms that infos builds and the main window joins.
     /// </summary>
     public class ProgramTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// The rules that the jobs rest on: myFam's lookups, 完成设置, loadFamily's branches.
+    /// The rules that the pages rest on: myFam's lookups, 完成设置, loadFamily's branches.
     /// </summary>
     public class RuleTests
     {
